@@ -1,0 +1,68 @@
+using UnityEngine;
+
+public class LayerInfo : MonoBehaviour
+{
+	[SerializeField]
+	public UISprite show;
+
+	[HideInInspector]
+	private INFOSTATUS infostatus = INFOSTATUS.IN;
+
+	private Vector3 inPosition = new Vector3 (-781, 619, 0);
+	private Vector3 outPosition = new Vector3 (-381, 619, 0);
+
+
+	private void Start ()
+	{
+		
+	}
+
+	private void Update ()
+	{
+		
+	}
+
+	public void TweenLeft ()
+	{
+		TweenPosition needTween = this.gameObject.GetComponent<TweenPosition> ();
+		if (needTween != null) {
+			// Play(false) runs the tween backward toward its from value; Play(true) runs it
+			// forward toward to.
+			needTween.Play (false);
+
+			// These are raw quaternion components, not Euler angles.
+			this.show.transform.localRotation = new Quaternion (show.transform.localRotation.x, 180, show.transform.localRotation.z, 1);
+		}
+	}
+
+	public void TweenRight ()
+	{
+		TweenPosition needTween = this.gameObject.GetComponent<TweenPosition> ();
+		if (needTween != null) {
+			needTween.Play (true);
+			this.show.transform.localRotation = new Quaternion (show.transform.localRotation.x, 0, show.transform.localRotation.z, 1);
+		}
+	}
+
+	/// <summary>
+	/// The state starts as IN, and clicks alternate between IN and OUT. NONE does nothing.
+	/// </summary>
+	public void OnClick ()
+	{
+		if (infostatus == INFOSTATUS.IN) {
+			this.infostatus = INFOSTATUS.OUT;
+			TweenRight ();
+		} else if (infostatus == INFOSTATUS.OUT) {
+			this.infostatus = INFOSTATUS.IN;
+			TweenLeft ();
+		}
+	}
+
+	//  LayerInfo 状态标示
+	public enum INFOSTATUS
+	{
+		NONE = 0,
+		IN = 1,//伸入的
+		OUT = 2,//伸出的
+	}
+}
