@@ -1,6 +1,5 @@
 using UnityEngine;
 using Netp;
-using GMCommon;
 using G_Engine;
 
 internal class KuangKengItem

@@ -63,6 +63,7 @@ public class MeInfo : BaseView
 	{
 		base.Init();
 		m_name 			= Utils.FindTrans(m_trans , "Name").GetComponent<UILabel>();
+		m_dataSeqID		= Utils.FindTrans(m_trans , "DataSeqID").GetComponent<UILabel>();
 		m_goldLabel 	= Utils.FindTrans (m_trans, "Coin/Coin1").GetComponent<UILabel> ();
 		m_silverLabel 	= Utils.FindTrans (m_trans, "Coin/Coin2").GetComponent<UILabel> ();
 		m_copperLabel 	= Utils.FindTrans (m_trans, "Coin/Coin3").GetComponent<UILabel> ();

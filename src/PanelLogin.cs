@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Netp;
-using DebugL8;
 
 public class PanelLogin : BaseView
 {
@@ -83,7 +82,7 @@ public class PanelLogin : BaseView
         m_registorBtn = Utils.FindTrans(m_registorTransRoot, "btnRegist");
         m_gotoLoginBtn = Utils.FindTrans(m_registorTransRoot, "btnLogin");
         
-        Utils.AddClickListener(m_refreshNickNameBtn, ClickRefreshNickName);
+        Utils.AddClickListener(m_refreshNickNameBtn, GetName);
         Utils.AddClickListener(m_registorBtn, ClickRegistor);      
         Utils.AddClickListener(m_gotoLoginBtn, ClickGotoLogin);
         //--------------------------------

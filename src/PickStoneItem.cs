@@ -1,5 +1,4 @@
 using Netp;
-using Pomelo.DotNetClient;
 using System;
 using System.Linq;
 using UnityEngine;

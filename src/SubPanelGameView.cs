@@ -1,4 +1,3 @@
-using DebugL8;
 using Netp;
 using System;
 using System.Collections;

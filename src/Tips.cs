@@ -72,6 +72,46 @@ public class Tips : BaseView {
 		// This label is a hidden template that ShowWarningTips clones, so the template itself must
 		// stay inactive.
 		m_tipsGo.SetActive (false);
+
+		// The dialogs are the objects named after their fields, each hidden until shown.
+		m_secondConfimTransRoot = Utils.FindTrans (m_trans, "m_secondConfimTransRoot");
+		m_secondConfirmLabel = Utils.FindTrans (m_secondConfimTransRoot, "m_secondConfirmLabel").GetComponent<UILabel> ();
+		m_secondConfirmOkTrans = Utils.Find (m_secondConfimTransRoot, "m_secondConfirmOkTrans", ClickSecondConfirmOk);
+		m_secondConfirmCancelTrans = Utils.Find (m_secondConfimTransRoot, "m_secondConfirmCancelTrans", ClickSecondConfirmCancel);
+		m_secondConfimTransRoot.gameObject.SetActive (false);
+
+		m_settingTransRoot = Utils.FindTrans (m_trans, "m_settingTransRoot");
+		m_bgmBtn = Utils.Find (m_settingTransRoot, "m_bgmBtn", ClickBgm);
+		m_bgmMark = Utils.FindTrans (m_bgmBtn, "m_bgmMark");
+		m_soundBtn = Utils.Find (m_settingTransRoot, "m_soundBtn", ClickSound);
+		m_soundMark = Utils.FindTrans (m_soundBtn, "m_soundMark");
+		m_exitBtn = Utils.Find (m_settingTransRoot, "m_exitBtn", ExitAccount);
+		m_settingBgBtn = Utils.Find (m_settingTransRoot, "m_settingBgBtn", HideSetting);
+		m_settingTransRoot.gameObject.SetActive (false);
+
+		m_shareTransRoot = Utils.FindTrans (m_trans, "m_shareTransRoot");
+		m_shareFriendBtn = Utils.Find (m_shareTransRoot, "m_shareFriendBtn", ClickShareFriend);
+		m_shareQuanBtn = Utils.Find (m_shareTransRoot, "m_shareQuanBtn", ClickShareQuan);
+		m_shareBgBtn = Utils.Find (m_shareTransRoot, "m_shareBgBtn", ClickShareClose);
+		m_shareTransRoot.gameObject.SetActive (false);
+
+		m_helpTrans = Utils.FindTrans (m_trans, "m_helpTrans");
+		m_helpBg = Utils.Find (m_helpTrans, "m_helpBg", ClickHelpBg);
+		m_helpTrans.gameObject.SetActive (false);
+
+		m_pmdTrans = Utils.FindTrans (m_trans, "m_pmdTrans");
+		m_pmdLabel = Utils.FindTrans (m_pmdTrans, "m_pmdLabel").GetComponent<UILabel> ();
+		m_pmdtwp = m_pmdLabel.GetComponent<TweenPosition> ();
+		m_pmdTrans.gameObject.SetActive (false);
+
+		m_createRoomForOthersGo = Utils.FindTrans (m_trans, "m_createRoomForOthersGo").gameObject;
+		m_roomInfoLabel = Utils.FindTrans (m_createRoomForOthersGo.transform, "m_roomInfoLabel").GetComponent<UILabel> ();
+		Utils.Find (m_createRoomForOthersGo.transform, "HideCreateForOtherInterface", HideCreateForOtherInterface);
+		Utils.Find (m_createRoomForOthersGo.transform, "EnterRoom", EnterRoom);
+		Utils.Find (m_createRoomForOthersGo.transform, "CopyRoomId", CopyRoomId);
+		Utils.Find (m_createRoomForOthersGo.transform, "InviteFriend", InviteFriend);
+		m_createRoomForOthersGo.SetActive (false);
+
 		m_trans.gameObject.SetActive (true);
 	}
 

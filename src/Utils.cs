@@ -24,7 +24,7 @@ public class Utils
 	{
 		if (obj == null)
 		{
-			DebugL8.LogError("Object 为空");
+			gxLog.Error("Object 为空");
 			return false;
 		}
 

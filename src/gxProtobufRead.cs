@@ -2,7 +2,6 @@ using System;
 using System.Net.Sockets;
 
 using Google.Protobuf;
-using Google.Protobuf.WellKnownTypes;
 
 
 /// <summary>

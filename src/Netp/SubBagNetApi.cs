@@ -34,7 +34,7 @@ namespace Netp {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static pbr::MessageDescriptor Descriptor {
-      get { return global::GameProtoReflection.Descriptor.MessageTypes[55]; }
+      get { return global::Netp.GameProtoReflection.Descriptor.MessageTypes[55]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
