@@ -124,6 +124,7 @@ public class SubPanelBottomTabs : BaseView {
     #region NetWork
 
     public void OnPacket_UseRedPointResp(gxServerInfo oServer, gxProtobufRead oProto) {
+        SceneMgr.Instance.JuhuaDec();
         SubBagNewItemResp resp = oProto.m_oBodyObj as SubBagNewItemResp;
         if (resp.Header.Status != "ok") {
             Tips.Instance.ShowWarningTips(resp.Header.Comment);

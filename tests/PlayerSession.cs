@@ -202,10 +202,14 @@ public class ServerFixture : IDisposable
 	private Process m_oProc;
 	private StringBuilder m_sbOut = new StringBuilder();
 
-	public ServerFixture()
+	public ServerFixture() : this(string.Empty)
+	{
+	}
+
+	protected ServerFixture(string options)
 	{
 		string dll = PlayerSession.BuiltDll("GameServer");
-		ProcessStartInfo psi = new ProcessStartInfo("dotnet", "\"" + dll + "\" --port " + m_iPort);
+		ProcessStartInfo psi = new ProcessStartInfo("dotnet", "\"" + dll + "\" --port " + m_iPort + " " + options);
 		psi.RedirectStandardOutput = true;
 		psi.RedirectStandardInput = true;
 		m_oProc = Process.Start(psi);
@@ -234,5 +238,15 @@ public class ServerFixture : IDisposable
 	public void Dispose()
 	{
 		m_oProc.Kill();
+	}
+}
+
+/// <summary>
+/// A server whose diggers find an item every 0.2 s, so that a test sees stones soon.
+/// </summary>
+public class FastDigServerFixture : ServerFixture
+{
+	public FastDigServerFixture() : base("--dig-ms 200")
+	{
 	}
 }

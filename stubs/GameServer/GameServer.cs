@@ -15,7 +15,9 @@ using Netp;
 public class GameServer
 {
 	const long StartCoin = 100000;
-	const int MaxDisInfo = 20, MaxHistory = 50, DigIntervalMS = 3000;
+	const int MaxDisInfo = 20, MaxHistory = 50;
+	/// <summary>How often a digging digger finds an item (--dig-ms).</summary>
+	public int m_iDigIntervalMS = 3000;
 
 	readonly int m_iPort;
 	readonly object m_oLock = new object();
@@ -56,7 +58,7 @@ public class GameServer
 		m_oListener.Listen(16);
 		Thread oAccept = new Thread(AcceptLoop) { IsBackground = true };
 		oAccept.Start();
-		m_oDigTimer = new Timer(_ => DigTick(), null, DigIntervalMS, DigIntervalMS);
+		m_oDigTimer = new Timer(_ => DigTick(), null, m_iDigIntervalMS, m_iDigIntervalMS);
 	}
 
 	public void Stop()

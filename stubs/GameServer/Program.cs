@@ -5,16 +5,18 @@ using System.Threading;
 public static class Program
 {
 	/// <summary>
-	/// Runs until Ctrl-C or the process is killed. Usage: GameServer [--port N] (default SceneMgr.ServerPort).
+	/// Runs until Ctrl-C or the process is killed. Usage: GameServer [--port N] (default SceneMgr.ServerPort) [--dig-ms MS].
 	/// </summary>
 	public static int Main(string[] args)
 	{
-		int iPort = SceneMgr.ServerPort;
+		int iPort = SceneMgr.ServerPort, iDigMS = 3000;
 		for (int i = 0; i + 1 < args.Length; ++i)
 		{
 			if (args[i] == "--port") iPort = int.Parse(args[i + 1]);
+			if (args[i] == "--dig-ms") iDigMS = int.Parse(args[i + 1]);
 		}
 		GameServer oServer = new GameServer(iPort);
+		oServer.m_iDigIntervalMS = iDigMS;
 		oServer.Start();
 		Console.WriteLine("GameServer listening on 127.0.0.1:" + iPort);
 		Console.Out.Flush();
