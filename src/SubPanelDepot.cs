@@ -502,6 +502,7 @@ public class SubPanelDepot : BaseView {
             Tips.Instance.ShowWarningTips(resp.Header.Comment);
             return;
         }
+        GameDataMgr.Instance.m_curDigger = resp.Digger;
         RefreshUI();
 
         EventMgr.Instance.Raise<RefreshDiggerUI>(new RefreshDiggerUI());

@@ -15,20 +15,6 @@ public class MineTests : IClassFixture<FastDigServerFixture>
 		m_oServer = server;
 	}
 
-	/// <summary>
-	/// Walks a new player through the guide: welcome, start, collect-all, depot tab, appraise.
-	/// </summary>
-	static void FinishGuide(PlayerSession p)
-	{
-		p.Send("call " + G + "PopupsAnchor/WelcomePopup ClickClose", "click " + V + "StartMine", "wait 0.6",
-			"click " + V + "CollectAll", "wait 1.1", "click " + G + "SubPanelBottomTabs/3", "wait 1.1",
-			"click " + G + "SubPanelDepot/jdbtn", "wait 1.1", "click " + G + "SubPanelDepot/closeBtn");
-	}
-
-	static string Label(string screen, string path)
-	{
-		return Regex.Match(screen, "label " + Regex.Escape(path) + ": (.*)").Groups[1].Value;
-	}
 
 	[Fact]
 	public void NewPlayerGuideWalksItsStepsThenRealDataShowsAndNotAgain()
@@ -37,7 +23,7 @@ public class MineTests : IClassFixture<FastDigServerFixture>
 		{
 			string first = p.RegisterAndEnterMine(m_oServer, "13700000001");
 			Assert.Contains("blank " + G + "PopupsAnchor/WelcomePopup", first);
-			Assert.Equal("50", Label(first, G + "MeInfo/Coin/Coin3"));
+			Assert.Equal("50", PlayerSession.Label(first, G + "MeInfo/Coin/Coin3"));
 			p.Send("call " + G + "PopupsAnchor/WelcomePopup ClickClose");
 			string s = p.Screen();
 			Assert.DoesNotContain("WelcomePopup", s);
@@ -49,7 +35,7 @@ public class MineTests : IClassFixture<FastDigServerFixture>
 			p.Send("click " + V + "CollectAll", "wait 1.1");
 			s = p.Screen();
 			Assert.Contains("blank " + G + "GuideMaskDep", s);
-			Assert.Equal("10", Label(s, G + "SubPanelBottomTabs/redpoint/Label"));
+			Assert.Equal("10", PlayerSession.Label(s, G + "SubPanelBottomTabs/redpoint/Label"));
 			p.Send("click " + G + "SubPanelBottomTabs/3", "wait 1.1");
 			s = p.Screen();
 			Assert.Contains("blank " + G + "GuideMaskIde", s);
@@ -57,8 +43,8 @@ public class MineTests : IClassFixture<FastDigServerFixture>
 			p.Send("click " + G + "SubPanelDepot/jdbtn", "wait 1.1");
 			s = p.Screen();
 			Assert.Contains("blank " + G + "GuideMaskRap", s);
-			Assert.Equal("100", Label(s, G + "MeInfo/Coin/Coin2"));
-			Assert.Equal("not digging", Label(s, V + "lDiggerInfo"));
+			Assert.Equal("100", PlayerSession.Label(s, G + "MeInfo/Coin/Coin2"));
+			Assert.Equal("not digging", PlayerSession.Label(s, V + "lDiggerInfo"));
 
 			p.Send("click " + G + "SubPanelBottomTabs/2", "wait 0.2");
 			Assert.Contains("label SceneMgr/PanelMineField/MineList/1/Name", p.Screen());
@@ -78,19 +64,19 @@ public class MineTests : IClassFixture<FastDigServerFixture>
 			p.Send("wait 1.2");
 			p.Register(m_oServer, "13700000002", "pw");
 			string field = p.Screen();
-			Assert.Equal("Copper Hill", Label(field, "SceneMgr/PanelMineField/MineList/1/Name"));
-			Assert.Equal("Gold Canyon", Label(field, "SceneMgr/PanelMineField/MineList/3/Name"));
+			Assert.Equal("Copper Hill", PlayerSession.Label(field, "SceneMgr/PanelMineField/MineList/1/Name"));
+			Assert.Equal("Gold Canyon", PlayerSession.Label(field, "SceneMgr/PanelMineField/MineList/3/Name"));
 			p.Send("click SceneMgr/PanelMineField/MineList/3/Icon");
 			Assert.Contains("SceneMgr/Tips/tips(Clone): this mine isn't opened yet", p.Screen());
 			p.Send("click SceneMgr/PanelMineField/MineList/2/Icon", "click SceneMgr/PanelMineField/EnterBtn", "wait 0.5");
-			FinishGuide(p);
+			p.FinishGuide();
 			string s = p.Screen();
 			Assert.Matches("recv Netp.EnterMineReq .*\"mineId\": \"2\"", m_oServer.Output);
-			Assert.Equal("100", Label(s, G + "MeInfo/Coin/Coin2"));
-			Assert.Equal("0H", Label(s, V + "Tili/Label"));
-			Assert.Equal("L1", Label(s, G + "MeInfo/_thisLayerLabel"));
-			Assert.Equal("10", Label(s, V + "MineFieldInfo/miners"));
-			Assert.Equal("1000", Label(s, V + "MineFieldInfo/rest"));
+			Assert.Equal("100", PlayerSession.Label(s, G + "MeInfo/Coin/Coin2"));
+			Assert.Equal("0H", PlayerSession.Label(s, V + "Tili/Label"));
+			Assert.Equal("L1", PlayerSession.Label(s, G + "MeInfo/_thisLayerLabel"));
+			Assert.Equal("10", PlayerSession.Label(s, V + "MineFieldInfo/miners"));
+			Assert.Equal("1000", PlayerSession.Label(s, V + "MineFieldInfo/rest"));
 		}
 	}
 
@@ -100,25 +86,25 @@ public class MineTests : IClassFixture<FastDigServerFixture>
 		using (PlayerSession p = new PlayerSession(m_oServer.m_iPort))
 		{
 			p.RegisterAndEnterMine(m_oServer, "13700000003");
-			FinishGuide(p);
+			p.FinishGuide();
 			p.Send("click " + V + "StartMine");
 			Assert.Contains("tips(Clone): not enougy physical power", p.Screen());
 
 			p.Send("click " + V + "Tili/Add", "type " + V + "BuyTiliPanel/input 4");
-			Assert.Equal("Spend:60", Label(p.Screen(), V + "BuyTiliPanel/consume"));
+			Assert.Equal("Spend:60", PlayerSession.Label(p.Screen(), V + "BuyTiliPanel/consume"));
 			p.Send("click " + V + "BuyTiliPanel/one", "wait 0.3");
-			Assert.Equal("1H", Label(p.Screen(), V + "Tili/Label"));
+			Assert.Equal("1H", PlayerSession.Label(p.Screen(), V + "Tili/Label"));
 			p.Send("click " + V + "BuyTiliPanel/full", "wait 0.3");
 			string s = p.Screen();
-			Assert.Equal("12H", Label(s, V + "Tili/Label"));
-			Assert.Equal("89", Label(s, G + "MeInfo/Coin/Coin2"));
+			Assert.Equal("12H", PlayerSession.Label(s, V + "Tili/Label"));
+			Assert.Equal("89", PlayerSession.Label(s, G + "MeInfo/Coin/Coin2"));
 			p.Send("click " + V + "BuyTiliPanel/one");
 			Assert.Contains("tips(Clone): energy full, cant add", p.Screen());
 
 			p.Send("click " + V + "StartMine", "wait 0.3");
-			Assert.StartsWith("digging : 20", Label(p.Screen(), V + "lDiggerInfo"));
+			Assert.StartsWith("digging : 20", PlayerSession.Label(p.Screen(), V + "lDiggerInfo"));
 			p.Send("click " + V + "StopMine", "wait 0.3");
-			Assert.Equal("not digging", Label(p.Screen(), V + "lDiggerInfo"));
+			Assert.Equal("not digging", PlayerSession.Label(p.Screen(), V + "lDiggerInfo"));
 		}
 	}
 
@@ -128,19 +114,18 @@ public class MineTests : IClassFixture<FastDigServerFixture>
 		using (PlayerSession p = new PlayerSession(m_oServer.m_iPort))
 		{
 			p.RegisterAndEnterMine(m_oServer, "13700000004");
-			FinishGuide(p);
+			p.FinishGuide();
 			p.Send("click " + V + "AddSpeed", "click " + V + "BuySpeedPanel/once", "wait 0.3");
-			Assert.Equal("2", Label(p.Screen(), G + "MeInfo/m_curSpeedLabel"));
+			Assert.Equal("2", PlayerSession.Label(p.Screen(), G + "MeInfo/m_curSpeedLabel"));
 			for (int i = 0; i < 9; i++)
 			{
 				p.Send("click " + V + "BuySpeedPanel/ten", "wait 0.1");
 			}
 			string s = p.Screen();
-			Assert.Equal("92", Label(s, G + "MeInfo/m_curSpeedLabel"));
-			Assert.Equal("9", Label(s, G + "MeInfo/Coin/Coin2"));
+			Assert.Equal("92", PlayerSession.Label(s, G + "MeInfo/m_curSpeedLabel"));
+			Assert.Equal("9", PlayerSession.Label(s, G + "MeInfo/Coin/Coin2"));
 			p.Send("click " + V + "BuySpeedPanel/ten", "wait 0.3");
-			Assert.Contains("tips(Clone): ", p.Screen());
-			Assert.Contains("send Netp.AddSpeedResp { \"Header\": { \"Status\": \"error\"", m_oServer.Output);
+			Assert.Contains("tips(Clone): not enough coins", p.Screen());
 			for (int i = 0; i < 9; i++)
 			{
 				p.Send("click " + V + "BuySpeedPanel/once", "wait 0.1");
@@ -156,7 +141,7 @@ public class MineTests : IClassFixture<FastDigServerFixture>
 		using (PlayerSession p = new PlayerSession(m_oServer.m_iPort))
 		{
 			p.RegisterAndEnterMine(m_oServer, "13700000005");
-			FinishGuide(p);
+			p.FinishGuide();
 			p.Send("click " + V + "Tili/Add", "click " + V + "BuyTiliPanel/one", "click " + V + "BuyTiliPanel/close", "wait 0.3",
 				"click " + V + "StartMine", "wait 3.5");
 			string s = p.Screen();
@@ -182,7 +167,7 @@ public class MineTests : IClassFixture<FastDigServerFixture>
 		using (PlayerSession p = new PlayerSession(m_oServer.m_iPort))
 		{
 			p.RegisterAndEnterMine(m_oServer, "13700000006");
-			FinishGuide(p);
+			p.FinishGuide();
 			string code = Regex.Match(m_oServer.Output, "\"Account\": \"1_13700000006\".*?\"InviteCode\": \"(\\w+)\"").Groups[1].Value.ToUpper();
 			p.Send("click " + V + "InviteFriend", "click " + V + "InviteFriendPanel/link");
 			string s = p.Screen();
@@ -190,8 +175,8 @@ public class MineTests : IClassFixture<FastDigServerFixture>
 			Assert.Contains(code + "邀请码注册", s);
 			p.Send("click " + V + "InviteFriendPanel/pic");
 			s = p.Screen();
-			Assert.Equal(code, Label(s, V + "InviteFriendShare/code"));
-			Assert.Equal("rest times 5", Label(s, V + "InviteFriendShare/resttimes"));
+			Assert.Equal(code, PlayerSession.Label(s, V + "InviteFriendShare/code"));
+			Assert.Equal("rest times 5", PlayerSession.Label(s, V + "InviteFriendShare/resttimes"));
 			p.Send("click " + V + "InviteFriendShare/copy");
 			Assert.Contains("clipboard: " + code + "\n", p.Screen());
 		}

@@ -176,6 +176,21 @@ public class PlayerSession : IDisposable
 	}
 
 	/// <summary>
+	/// Walks a new player through the guide: welcome, start, collect-all, depot tab, appraise.
+	/// </summary>
+	public void FinishGuide()
+	{
+		Send("call SceneMgr/PanelMainGame/PopupsAnchor/WelcomePopup ClickClose", "click SceneMgr/PanelMainGame/SubPanelGameView/StartMine", "wait 0.6",
+			"click SceneMgr/PanelMainGame/SubPanelGameView/CollectAll", "wait 1.1", "click SceneMgr/PanelMainGame/SubPanelBottomTabs/3", "wait 1.1",
+			"click SceneMgr/PanelMainGame/SubPanelDepot/jdbtn", "wait 1.1", "click SceneMgr/PanelMainGame/SubPanelDepot/closeBtn");
+	}
+
+	public static string Label(string screen, string path)
+	{
+		return Regex.Match(screen, "label " + Regex.Escape(path) + ": (.*)").Groups[1].Value;
+	}
+
+	/// <summary>
 	/// One start of the Player with these commands; the screens it printed.
 	/// </summary>
 	public List<string> Run(params string[] commands)

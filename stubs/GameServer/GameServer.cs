@@ -301,7 +301,7 @@ public class GameServer
 			{
 				if (d.DiggerTime <= 0 || d.Tili <= 0 || d.BagList.Count >= d.MaxBagNum || d.ListDisInfo.Count >= MaxDisInfo) continue;
 				d.ListDisInfo.Add(new DistributeInfo { DataSeqID = ++m_lNextSeq, Time = now, Level = (int)d.ThisLevel,
-					Type = m_oRand.Next(2, 6), Num = m_oRand.Next(1, 4) });
+					Type = 2 + d.ListDisInfo.Count % 4, Num = m_oRand.Next(1, 4) });
 				d.Tili -= 1;
 				m_dMines[d.MineID].DataSeqID++;
 			}

@@ -133,10 +133,11 @@ public static class Player
 				bool called = false;
 				foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
 				{
-					MethodInfo m = mb.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance, null, Type.EmptyTypes, null);
+					MethodInfo m = mb.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.FlattenHierarchy, null, Type.EmptyTypes, null);
 					if (m == null) continue;
 					called = true;
-					Guard(() => m.Invoke(mb, null));
+					Guard(() => m.Invoke(m.IsStatic ? null : mb, null));
+					if (m.IsStatic) break;
 				}
 				if (!called) Error("no public method " + method + " on " + path);
 				return false;

@@ -136,10 +136,6 @@ public class UISprite : UIWidget
     public bool invert;
 }
 
-public class UITexture : UIWidget
-{
-}
-
 public class UISpriteAnimation : MonoBehaviour
 {
     // Nothing is drawn, so no frames are cycled: the sprite keeps its name.
@@ -320,11 +316,6 @@ public class UIGrid : MonoBehaviour
     }
 }
 
-public class UIScrollView : MonoBehaviour
-{
-    public void ResetPosition() { }
-}
-
 public abstract class UITweener : MonoBehaviour
 {
     public enum Style { Once, Loop, PingPong }
@@ -446,29 +437,6 @@ public class TweenPosition : UITweener
 
     public void SetStartToCurrentValue() { from = value; }
     public void SetEndToCurrentValue() { to = value; }
-}
-
-public class TweenScale : UITweener
-{
-    public Vector3 from = Vector3.one;
-    public Vector3 to = Vector3.one;
-
-    protected override void OnUpdate(float factor, bool isFinished)
-    {
-        transform.localScale = from * (1f - factor) + to * factor;
-    }
-}
-
-public class TweenAlpha : UITweener
-{
-    public float from = 1f;
-    public float to = 1f;
-    public float value;
-
-    protected override void OnUpdate(float factor, bool isFinished)
-    {
-        value = from * (1f - factor) + to * factor;
-    }
 }
 
 public static class NGUITools
