@@ -14,7 +14,11 @@ public class LayerInfo : MonoBehaviour
 
 	private void Start ()
 	{
-		
+		// The tween slides between the two places this panel names.
+		TweenPosition tween = this.gameObject.GetComponent<TweenPosition> ();
+		tween.from = inPosition;
+		tween.to = outPosition;
+		tween.enabled = false;
 	}
 
 	private void Update ()

@@ -31,7 +31,7 @@ public class PlayerPanelTests : IClassFixture<FastDigServerFixture>
 		p.RegisterAndEnterMine(m_oServer, phone);
 		p.FinishGuide();
 		p.Send("click " + V + "Tili/Add", "click " + V + "BuyTiliPanel/one", "click " + V + "BuyTiliPanel/close", "wait 0.3",
-			"click " + V + "StartMine", "wait 3.5", "click " + V + "CollectAll", "click " + V + "StopMine", "wait 3.2");
+			"click " + V + "StartMine", "wait 5.2", "click " + V + "CollectAll", "click " + V + "StopMine", "wait 3.2");
 		return p;
 	}
 

@@ -1,4 +1,4 @@
-// A plain stand-in for the app's Android plugin (Java) and the Weixin app on the phone, written for this project.
+// A plain stand-in for the app's Android plugin (Java), the Weixin app and the billing on the phone, written for this project.
 using System;
 using System.Collections;
 using UnityEngine;
@@ -53,6 +53,16 @@ namespace com.dordano.digmine
         {
             Debug.Log("DigmineAndroidActivity.ReadTextFromClipboard: [" + GUIUtility.systemCopyBuffer + "]");
             return GUIUtility.systemCopyBuffer;
+        }
+
+        /// <summary>
+        /// The phone's billing: nothing in the game asks for a purchase yet, and this stand-in never
+        /// takes payment, so a purchase always comes back unpaid.
+        /// </summary>
+        public static void PurchaseProduct(string productId)
+        {
+            Debug.Log("DigmineAndroidActivity.PurchaseProduct: [" + productId + "] -> unpaid");
+            MySdkMgr.s_Instance.StartCoroutine(CRAnswer("MyMethod:PurchaseProduct\terrCode:1\terrStr:unpaid\tp1:" + productId));
         }
 
         static void Answer(string sResp)

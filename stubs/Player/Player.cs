@@ -46,7 +46,7 @@ public static class Player
 	}
 
 	/// <summary>The scene's root objects and what no rule of the engine makes: the ten stones.</summary>
-	private static void MakeScene()
+	public static void MakeScene()
 	{
 		GameObject sdk = new GameObject("MySdkMgr");
 		sdk.AddComponent<MySdkMgr>();
@@ -179,9 +179,11 @@ public static class Player
 	/// <summary>A tap: the object's UIEventListener.onClick, then NGUI's OnClick message to its scripts.</summary>
 	private static void Click(GameObject go)
 	{
+		// A person can't tap what is hidden.
 		if (!go.activeInHierarchy)
 		{
-			Console.Error.WriteLine("Warning: click on an inactive object " + go.name);
+			Console.Error.WriteLine("Warning: click on an inactive object " + go.name + ": nothing happens");
+			return;
 		}
 		foreach (UIEventListener l in go.GetComponents<UIEventListener>())
 		{
