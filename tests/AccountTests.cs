@@ -48,6 +48,9 @@ public class AccountTests : IClassFixture<ServerFixture>
 			Assert.Contains("SceneMgr/Tips/tips(Clone): ValifyCode empty", p.Screen());
 			p.Send("type SceneMgr/PanelLogin/m_loginValifyCode 99999", "click " + Reg + "btnRegist", "wait 0.5");
 			Assert.Contains("SceneMgr/Tips/tips(Clone): verify code wrong", p.Screen());
+			p.Send("type SceneMgr/PanelLogin/m_loginValifyCode " + m_oServer.SmsCode("13900000002"), "type " + Reg + "wRoot/inInvitation nosuch",
+				"click " + Reg + "btnRegist", "wait 0.5");
+			Assert.Contains("SceneMgr/Tips/tips(Clone): inviter code unknown", p.Screen());
 			p.Send("type " + Reg + "wRoot/inAccount ", "click " + Reg + "btnRegist");
 			Assert.Contains("SceneMgr/Tips/tips(Clone): email empty", p.Screen());
 		}

@@ -87,4 +87,23 @@ public class InProcessTests : IClassFixture<InProcessTests.Scene>
 		Assert.True(TipShown("购买商品失败: unpaid"));
 		Assert.False(SceneMgr.Instance.transform.Find("Juhua").gameObject.activeSelf);
 	}
+
+	[Fact]
+	public void SpinnerCountsNeverBelowZeroAndGivesUpAfterItsTimeOut()
+	{
+		GameObject juhua = SceneMgr.Instance.transform.Find("Juhua").gameObject;
+		SceneMgr.Instance.JuhuaDec();
+		SceneMgr.Instance.JuhuaAdd();
+		Assert.True(juhua.activeSelf);
+		SceneMgr.Instance.JuhuaAdd();
+		SceneMgr.Instance.JuhuaDec();
+		Assert.True(juhua.activeSelf);
+		SceneMgr.Instance.JuhuaDec();
+		Assert.False(juhua.activeSelf);
+		SceneMgr.Instance.JuhuaAdd();
+		RunFrames(Config.JuhuaTimeOut - 1);
+		Assert.True(juhua.activeSelf);
+		RunFrames(1.2f);
+		Assert.False(juhua.activeSelf);
+	}
 }

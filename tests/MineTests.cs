@@ -153,6 +153,7 @@ public class MineTests : IClassFixture<FastDigServerFixture>
 			s = p.Screen();
 			Assert.Matches("label " + G + "SubPanelBottomTabs/redpoint/Label: [1-9]", s);
 			Assert.Contains("sprite " + V + "stones/9", s);
+			Assert.Matches("label " + G + "MeInfo/DataSeqID: data version: \\d+", s);
 
 			p.Send("click " + V + "CollectAll", "wait 1");
 			s = p.Screen();
@@ -179,6 +180,17 @@ public class MineTests : IClassFixture<FastDigServerFixture>
 			Assert.Equal("rest times 5", PlayerSession.Label(s, V + "InviteFriendShare/resttimes"));
 			p.Send("click " + V + "InviteFriendShare/copy");
 			Assert.Contains("clipboard: " + code + "\n", p.Screen());
+
+			using (PlayerSession invitee = new PlayerSession(m_oServer.m_iPort))
+			{
+				invitee.Start();
+				invitee.Send("wait 1.2");
+				invitee.Register(m_oServer, "13700000007", "pw", code);
+				invitee.Send("click SceneMgr/PanelMineField/EnterBtn", "wait 0.5");
+				Assert.Contains("blank " + G + "PopupsAnchor/WelcomePopup", invitee.Screen());
+			}
+			p.Send("click " + V + "InviteFriendShare/bg", "wait 3.2", "click " + V + "InviteFriend", "click " + V + "InviteFriendPanel/pic");
+			Assert.Equal("rest times 4", PlayerSession.Label(p.Screen(), V + "InviteFriendShare/resttimes"));
 		}
 	}
 }

@@ -177,12 +177,14 @@ public class PlayerPanelTests : IClassFixture<FastDigServerFixture>
 		}
 		using (PlayerSession b = new PlayerSession(m_oServer.m_iPort))
 		{
-			b.RegisterAndEnterMine(m_oServer, "13600000007");
+			b.Start();
+			b.Send("wait 1.2", "type " + PlayerSession.Reg + "wRoot/inNickName Onlooker");
+			b.Register(m_oServer, "13600000007", "pw");
+			b.Send("click SceneMgr/PanelMineField/EnterBtn", "wait 0.5");
 			b.FinishGuide();
-			string s = b.Screen();
-			Match m = Regex.Match(Label(s, G + "MeInfo/PaoMaDeng/Pmd/Label"), "^(\\w+) get \\d+ coins$");
+			Match m = Regex.Match(Label(b.Screen(), G + "MeInfo/PaoMaDeng/Pmd/Label"), "^(\\w+) get \\d+ coins$");
 			Assert.True(m.Success);
-			Assert.NotEqual(Label(s, G + "MeInfo/Name"), m.Groups[1].Value);
+			Assert.NotEqual("Onlooker", m.Groups[1].Value);
 		}
 	}
 }

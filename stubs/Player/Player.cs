@@ -108,6 +108,11 @@ public static class Player
 					Error("no input at " + path);
 					return false;
 				}
+				if (!go.activeInHierarchy)
+				{
+					Console.Error.WriteLine("Warning: typing into an inactive object " + go.name + ": nothing happens");
+					return false;
+				}
 				input.value = text;
 				return false;
 			}

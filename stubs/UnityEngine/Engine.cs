@@ -24,8 +24,6 @@ namespace UnityEngine
             set { m_name = value; }
         }
 
-        public int GetInstanceID() { return m_id; }
-
         public override string ToString()
         {
             return (name ?? "") + " (" + GetType().FullName + ")";
@@ -47,46 +45,13 @@ namespace UnityEngine
 
         public static implicit operator bool(Object o) { return !IsNullLike(o); }
 
-        public static Object Instantiate(Object original)
-        {
-            return EngineLoop.InstantiateObject(original, null);
-        }
-
-        public static Object Instantiate(Object original, Transform parent)
-        {
-            return EngineLoop.InstantiateObject(original, parent);
-        }
-
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            Object o = EngineLoop.InstantiateObject(original, null);
-            Transform t = EngineLoop.TransformOf(o);
-            if (t != null) { t.localPosition = position; t.localRotation = rotation; }
-            return o;
-        }
-
         public static T Instantiate<T>(T original) where T : Object
         {
             return (T)EngineLoop.InstantiateObject(original, null);
         }
 
-        public static T Instantiate<T>(T original, Transform parent) where T : Object
-        {
-            return (T)EngineLoop.InstantiateObject(original, parent);
-        }
-
         public static void Destroy(Object obj) { EngineLoop.QueueDestroy(obj); }
-        public static void Destroy(Object obj, float t) { EngineLoop.QueueDestroy(obj, t); }
-        public static void DestroyImmediate(Object obj) { EngineLoop.DestroyNow(obj); }
         public static void DontDestroyOnLoad(Object target) { }
-
-        public static T FindObjectOfType<T>() where T : Object
-        {
-            foreach (GameObject go in EngineLoop.AllSceneObjects())
-                foreach (Component c in go.m_components)
-                    if (c is T t && go.activeInHierarchy) return t;
-            return null;
-        }
     }
 
     public sealed class GameObject : Object
@@ -108,11 +73,6 @@ namespace UnityEngine
             EngineLoop.s_roots.Add(this);
         }
 
-        public GameObject(string name, params Type[] components) : this(name)
-        {
-            foreach (Type t in components) AddComponent(t);
-        }
-
         internal GameObject(string name, bool asset) : this(name)
         {
             if (asset)
@@ -125,9 +85,6 @@ namespace UnityEngine
         public Transform transform { get { return m_transform; } }
         public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return m_activeSelf; } }
-        public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
-        public string tag { get; set; } = "Untagged";
-        public int layer { get; set; }
 
         public bool activeInHierarchy
         {
@@ -167,13 +124,6 @@ namespace UnityEngine
             return c;
         }
 
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in m_components)
-                if (c.GetType().Name == type) return c;
-            return null;
-        }
-
         internal Component FindComponent(Type type)
         {
             foreach (Component c in m_components)
@@ -186,55 +136,16 @@ namespace UnityEngine
             return m_components.Where(c => !c.m_destroyed).OfType<T>().ToArray();
         }
 
-        public Component[] GetComponents(Type type)
-        {
-            return m_components.Where(c => !c.m_destroyed && type.IsInstanceOfType(c)).ToArray();
-        }
-
-        public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
-
-        public T GetComponentInChildren<T>(bool includeInactive)
-        {
-            foreach (GameObject go in EngineLoop.Subtree(this))
-            {
-                if (!includeInactive && !go.activeInHierarchy) continue;
-                foreach (Component c in go.m_components)
-                    if (!c.m_destroyed && c is T t) return t;
-            }
-            return default(T);
-        }
-
-        public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
-
-        public T[] GetComponentsInChildren<T>(bool includeInactive)
+        public T[] GetComponentsInChildren<T>()
         {
             var list = new List<T>();
             foreach (GameObject go in EngineLoop.Subtree(this))
             {
-                if (!includeInactive && !go.activeInHierarchy) continue;
+                if (!go.activeInHierarchy) continue;
                 foreach (Component c in go.m_components)
                     if (!c.m_destroyed && c is T t) list.Add(t);
             }
             return list.ToArray();
-        }
-
-        public void SendMessage(string methodName) { SendMessage(methodName, null); }
-
-        public void SendMessage(string methodName, object value)
-        {
-            foreach (Component c in m_components.ToArray())
-            {
-                if (!(c is MonoBehaviour)) continue;
-                MethodInfo m = EngineLoop.FindMethod(c.GetType(), methodName, value == null ? 0 : 1)
-                               ?? (value == null ? null : EngineLoop.FindMethod(c.GetType(), methodName, 0));
-                if (m == null) continue;
-                EngineLoop.SafeInvoke(c, m, m.GetParameters().Length == 0 ? null : new[] { value });
-            }
-        }
-
-        public static GameObject Find(string path)
-        {
-            return EngineLoop.FindByPath(path, false);
         }
     }
 
@@ -251,21 +162,12 @@ namespace UnityEngine
             set { if (m_gameObject != null) m_gameObject.name = value; else base.name = value; }
         }
 
-        public string tag { get { return m_gameObject.tag; } set { m_gameObject.tag = value; } }
-
         public T GetComponent<T>() { return m_gameObject.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return m_gameObject.GetComponent(type); }
-        public Component GetComponent(string type) { return m_gameObject.GetComponent(type); }
         public T[] GetComponents<T>() { return m_gameObject.GetComponents<T>(); }
-        public T GetComponentInChildren<T>() { return m_gameObject.GetComponentInChildren<T>(); }
-        public T GetComponentInChildren<T>(bool includeInactive) { return m_gameObject.GetComponentInChildren<T>(includeInactive); }
         public T[] GetComponentsInChildren<T>() { return m_gameObject.GetComponentsInChildren<T>(); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_gameObject.GetComponentsInChildren<T>(includeInactive); }
-        public void SendMessage(string methodName) { m_gameObject.SendMessage(methodName); }
-        public void SendMessage(string methodName, object value) { m_gameObject.SendMessage(methodName, value); }
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal Transform m_parent;
         internal readonly List<Transform> m_children = new List<Transform>();
@@ -274,32 +176,15 @@ namespace UnityEngine
         public Vector3 localScale = Vector3.one;
         public Quaternion localRotation = Quaternion.identity;
 
-        public Vector3 position
-        {
-            get { return m_parent == null ? localPosition : m_parent.position + localPosition; }
-            set { localPosition = m_parent == null ? value : value - m_parent.position; }
-        }
-
-        public Quaternion rotation { get { return localRotation; } set { localRotation = value; } }
-        public Vector3 localEulerAngles { get; set; }
-        public Vector3 eulerAngles { get; set; }
-
         public Transform parent
         {
             get { return m_parent; }
-            set { SetParent(value); }
-        }
-
-        public Transform root
-        {
-            get { Transform t = this; while (t.m_parent != null) t = t.m_parent; return t; }
+            set { SetParent(value, true); }
         }
 
         public int childCount { get { return m_children.Count; } }
 
         public Transform GetChild(int index) { return m_children[index]; }
-
-        public void SetParent(Transform p) { SetParent(p, true); }
 
         public void SetParent(Transform p, bool worldPositionStays)
         {
@@ -316,42 +201,9 @@ namespace UnityEngine
             else if (was && !now) EngineLoop.OnBecameInactive(go);
         }
 
-        public void SetAsLastSibling()
-        {
-            if (m_parent == null) return;
-            m_parent.m_children.Remove(this);
-            m_parent.m_children.Add(this);
-        }
-
-        public void SetAsFirstSibling()
-        {
-            if (m_parent == null) return;
-            m_parent.m_children.Remove(this);
-            m_parent.m_children.Insert(0, this);
-        }
-
-        public int GetSiblingIndex() { return m_parent == null ? 0 : m_parent.m_children.IndexOf(this); }
-
-        public void DetachChildren()
-        {
-            foreach (Transform c in m_children.ToArray()) c.SetParent(null);
-        }
-
-        public bool IsChildOf(Transform p)
-        {
-            for (Transform t = this; t != null; t = t.m_parent) if (ReferenceEquals(t, p)) return true;
-            return false;
-        }
-
         // Rule 1: a path ('/' between names) whose objects are missing makes them, active, each
         // carrying the game's script named like it where there is one.
         public Transform Find(string path) { return EngineLoop.FindChildPath(this, path, true); }
-
-        public Transform FindChild(string path) { return Find(path); }
-
-        public void Translate(Vector3 v) { localPosition += v; }
-
-        public IEnumerator GetEnumerator() { return m_children.ToList().GetEnumerator(); }
     }
 
     public class Behaviour : Component
@@ -365,70 +217,33 @@ namespace UnityEngine
             get { return m_enabled; }
             set { m_enabled = value; }
         }
-
-        public bool isActiveAndEnabled { get { return m_enabled && m_gameObject != null && m_gameObject.activeInHierarchy; } }
     }
 
     public class MonoBehaviour : Behaviour
     {
-        public bool useGUILayout { get; set; }
-
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             return EngineLoop.StartCoroutine(this, routine);
         }
 
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-
-        public Coroutine StartCoroutine(string methodName, object value)
+        public Coroutine StartCoroutine(string methodName)
         {
-            MethodInfo m = EngineLoop.FindMethod(GetType(), methodName, value == null ? 0 : 1);
+            MethodInfo m = EngineLoop.FindMethod(GetType(), methodName, 0);
             if (m == null) throw new MissingMethodException(GetType().Name, methodName);
-            var routine = (IEnumerator)m.Invoke(this, value == null ? null : new[] { value });
-            return EngineLoop.StartCoroutine(this, routine, methodName);
+            var routine = (IEnumerator)m.Invoke(this, null);
+            return EngineLoop.StartCoroutine(this, routine);
         }
-
-        public void StopCoroutine(Coroutine routine) { if (routine != null) routine.m_stopped = true; }
-
-        public void StopCoroutine(IEnumerator routine) { EngineLoop.StopCoroutines(this, c => c.m_root == routine); }
-
-        public void StopCoroutine(string methodName) { EngineLoop.StopCoroutines(this, c => c.m_methodName == methodName); }
-
-        public void StopAllCoroutines() { EngineLoop.StopCoroutines(this, c => true); }
-
-        public void Invoke(string methodName, float time)
-        {
-            StartCoroutine(EngineLoop.InvokeLater(this, methodName, time, -1));
-        }
-
-        public void InvokeRepeating(string methodName, float time, float repeatRate)
-        {
-            StartCoroutine(EngineLoop.InvokeLater(this, methodName, time, repeatRate));
-        }
-
-        public void CancelInvoke() { EngineLoop.StopCoroutines(this, c => c.m_invokeName != null); }
-
-        public void CancelInvoke(string methodName) { EngineLoop.StopCoroutines(this, c => c.m_invokeName == methodName); }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
-    public class YieldInstruction { }
-
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal float m_seconds;
         public WaitForSeconds(float seconds) { m_seconds = seconds; }
     }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
-
-    public sealed class Coroutine : YieldInstruction
+    public sealed class Coroutine
     {
         internal MonoBehaviour m_owner;
-        internal IEnumerator m_root;
-        internal string m_methodName;
-        internal string m_invokeName;
         internal readonly Stack<IEnumerator> m_stack = new Stack<IEnumerator>();
         internal bool m_done;
         internal bool m_stopped;
@@ -457,8 +272,6 @@ namespace UnityEngine
         public static IReadOnlyList<GameObject> Roots { get { return s_roots.Where(g => !g.m_destroyed).ToList(); } }
 
         public static bool IsBlank(GameObject go) { return go != null && go.m_blank; }
-
-        public static void MarkBlank(GameObject go, bool blank = true) { if (go != null) go.m_blank = blank; }
 
         /// <summary>Children of a transform, in order (a snapshot).</summary>
         public static IReadOnlyList<Transform> Children(Transform t) { return t.m_children.ToList(); }
@@ -523,12 +336,6 @@ namespace UnityEngine
             }
         }
 
-        internal static IEnumerable<GameObject> AllSceneObjects()
-        {
-            foreach (GameObject r in s_roots.ToArray())
-                foreach (GameObject g in Subtree(r)) yield return g;
-        }
-
         private static List<Behaviour> ActiveBehaviours()
         {
             var list = new List<Behaviour>();
@@ -544,13 +351,6 @@ namespace UnityEngine
                 if (c is Behaviour b && !b.m_destroyed) list.Add(b);
             foreach (Transform t in go.m_transform.m_children.ToArray())
                 CollectActive(t.m_gameObject, list);
-        }
-
-        internal static Transform TransformOf(Object o)
-        {
-            if (o is GameObject g) return g.transform;
-            if (o is Component c) return c.transform;
-            return null;
         }
 
         internal static MethodInfo FindMethod(Type type, string name, int paramCount)
@@ -730,9 +530,9 @@ namespace UnityEngine
 
         // ---------- coroutines ----------
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName = null)
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
-            var co = new Coroutine { m_owner = owner, m_root = routine, m_methodName = methodName };
+            var co = new Coroutine { m_owner = owner };
             if (routine == null) { co.m_done = true; return co; }
             if (owner.m_gameObject == null || !owner.m_gameObject.activeInHierarchy || owner.m_destroyed)
             {
@@ -744,24 +544,6 @@ namespace UnityEngine
             s_coroutines.Add(co);
             Step(co);
             return co;
-        }
-
-        internal static IEnumerator InvokeLater(MonoBehaviour owner, string methodName, float time, float repeat)
-        {
-            yield return new WaitForSeconds(time);
-            MethodInfo m = FindMethod(owner.GetType(), methodName, 0);
-            while (true)
-            {
-                if (m != null) SafeInvoke(owner, m, null);
-                if (repeat <= 0) yield break;
-                yield return new WaitForSeconds(repeat);
-            }
-        }
-
-        internal static void StopCoroutines(MonoBehaviour owner, Func<Coroutine, bool> which)
-        {
-            foreach (Coroutine co in s_coroutines.ToArray())
-                if (ReferenceEquals(co.m_owner, owner) && which(co)) co.m_stopped = true;
         }
 
         private static bool Ready(Coroutine co)
@@ -934,8 +716,6 @@ namespace UnityEngine
             var go = new GameObject(src.name);
             go.m_activeSelf = src.m_activeSelf;
             go.m_blank = src.m_blank;
-            go.tag = src.tag;
-            go.layer = src.layer;
             map[src] = go;
             map[src.m_transform] = go.m_transform;
             go.m_transform.localPosition = src.m_transform.localPosition;

@@ -16,22 +16,9 @@ namespace UnityEngine
 {
     public enum RuntimePlatform
     {
-        OSXEditor = 0,
-        OSXPlayer = 1,
         WindowsPlayer = 2,
-        WindowsEditor = 7,
         IPhonePlayer = 8,
         Android = 11,
-        LinuxPlayer = 13,
-        LinuxEditor = 16,
-        WebGLPlayer = 17,
-    }
-
-    public enum NetworkReachability
-    {
-        NotReachable,
-        ReachableViaCarrierDataNetwork,
-        ReachableViaLocalAreaNetwork,
     }
 
     public static class Application
@@ -47,18 +34,8 @@ namespace UnityEngine
             }
         }
 
-        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
-        public static bool isEditor { get { return false; } }
         public static string version { get { return "1.0"; } }
         public static string dataPath { get { return Directory.GetCurrentDirectory(); } }
-        public static string persistentDataPath { get { return Directory.GetCurrentDirectory(); } }
-        public static string streamingAssetsPath { get { return Path.Combine(Directory.GetCurrentDirectory(), "StreamingAssets"); } }
-        public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
-        public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
-
-        public static void OpenURL(string url) { Debug.Log("Application.OpenURL: " + url); }
-        public static void Quit() { Debug.Log("Application.Quit"); }
     }
 
     public static class Time
@@ -70,9 +47,7 @@ namespace UnityEngine
         private static bool s_begun;
 
         public static float time { get { return s_time; } }
-        public static float unscaledTime { get { return s_time; } }
         public static float deltaTime { get { return s_delta; } }
-        public static float unscaledDeltaTime { get { return s_delta; } }
         public static float timeScale { get; set; } = 1f;
         // Real time: a slow frame still moves tweens by the time that passed.
         public static float maximumDeltaTime { get; set; } = 10f;
@@ -106,18 +81,9 @@ namespace UnityEngine
         }
 
         public static void Log(object message) { Write(null, message); }
-        public static void Log(object message, Object context) { Write(null, message); }
-        public static void LogFormat(string format, params object[] args) { Write(null, string.Format(format, args)); }
         public static void LogWarning(object message) { Write("Warning", message); }
-        public static void LogWarning(object message, Object context) { Write("Warning", message); }
-        public static void LogWarningFormat(string format, params object[] args) { Write("Warning", string.Format(format, args)); }
         public static void LogError(object message) { Write("Error", message); }
-        public static void LogError(object message, Object context) { Write("Error", message); }
-        public static void LogErrorFormat(string format, params object[] args) { Write("Error", string.Format(format, args)); }
         public static void LogException(Exception exception) { Write("Exception", exception); }
-        public static void LogException(Exception exception, Object context) { Write("Exception", exception); }
-        public static void Assert(bool condition) { if (!condition) Write("Assert", "Assertion failed"); }
-        public static void Assert(bool condition, object message) { if (!condition) Write("Assert", message); }
     }
 
     public static class SystemInfo
@@ -136,14 +102,11 @@ namespace UnityEngine
         }
 
         public static string deviceModel { get { return "PC"; } }
-        public static string deviceName { get { return Environment.MachineName; } }
-        public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
     }
 
     public struct NetworkPlayer
     {
         public string ipAddress { get { return "127.0.0.1"; } }
-        public string externalIP { get { return "127.0.0.1"; } }
     }
 
     public static class Network
@@ -209,9 +172,6 @@ namespace UnityEngine
 
         public static void SetString(string key, string value) { Set(key, JsonValue.Create(value ?? "")); }
         public static void SetInt(string key, int value) { Set(key, JsonValue.Create(value)); }
-        public static void SetFloat(string key, float value) { Set(key, JsonValue.Create((double)value)); }
-
-        public static string GetString(string key) { return GetString(key, ""); }
 
         public static string GetString(string key, string defaultValue)
         {
@@ -226,15 +186,6 @@ namespace UnityEngine
             JsonValue v = Get(key);
             if (v != null && v.GetValueKind() == JsonValueKind.Number && v.TryGetValue(out int i)) return i;
             if (v != null && v.GetValueKind() == JsonValueKind.Number && v.TryGetValue(out double d)) return (int)d;
-            return defaultValue;
-        }
-
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-
-        public static float GetFloat(string key, float defaultValue)
-        {
-            JsonValue v = Get(key);
-            if (v != null && v.GetValueKind() == JsonValueKind.Number && v.TryGetValue(out double d)) return (float)d;
             return defaultValue;
         }
 
@@ -301,18 +252,6 @@ namespace UnityEngine
             s_loaded[path] = go;
             return go;
         }
-
-        public static T Load<T>(string path) where T : Object
-        {
-            return Load(path) as T;
-        }
-
-        public static Object Load(string path, Type systemTypeInstance)
-        {
-            return Load(path);
-        }
-
-        public static void UnloadUnusedAssets() { }
     }
 
     public class WWW : IDisposable
@@ -326,7 +265,6 @@ namespace UnityEngine
 
         public WWW(string url)
         {
-            this.url = url;
             string redirect = Environment.GetEnvironmentVariable("WEIXIN_API_BASE");
             const string weixin = "https://api.weixin.qq.com";
             string real = url ?? "";
@@ -359,12 +297,9 @@ namespace UnityEngine
             }
         }
 
-        public string url { get; private set; }
         public bool isDone { get { return m_done; } }
-        public float progress { get { return m_done ? 1f : 0f; } }
         public string error { get { return m_done ? m_error : null; } }
         public string text { get { return m_done ? (m_text ?? "") : ""; } }
-        public byte[] bytes { get { return m_done ? (m_bytes ?? new byte[0]) : new byte[0]; } }
 
         public void Dispose() { }
     }
@@ -386,24 +321,16 @@ namespace UnityEngine
     {
         public GUIContent content = new GUIContent();
 
-        public string text
-        {
-            get { return content == null ? "" : content.text; }
-            set { content = new GUIContent(value); }
-        }
-
         public void OnFocus() { }
-        public void SelectAll() { }
         public void Copy() { GUIUtility.systemCopyBuffer = content == null ? "" : (content.text ?? ""); }
-        public void Paste() { text = GUIUtility.systemCopyBuffer; }
     }
 
     /// <summary>Finds the .NET type whose full name is the Java class name and calls its static methods.</summary>
-    public class AndroidJavaObject : IDisposable
+    public class AndroidJavaClass
     {
-        protected readonly Type m_type;
+        private readonly Type m_type;
 
-        public AndroidJavaObject(string className, params object[] args)
+        public AndroidJavaClass(string className)
         {
             m_type = FindType(className);
             if (m_type == null) throw new Exception("AndroidJavaClass: class not found: " + className);
@@ -468,21 +395,6 @@ namespace UnityEngine
             if (r is T t) return t;
             return (T)Convert.ChangeType(r, typeof(T));
         }
-
-        public T GetStatic<T>(string fieldName)
-        {
-            FieldInfo f = m_type.GetField(fieldName, BindingFlags.Public | BindingFlags.Static);
-            if (f != null) return (T)f.GetValue(null);
-            PropertyInfo p = m_type.GetProperty(fieldName, BindingFlags.Public | BindingFlags.Static);
-            return p == null ? default(T) : (T)p.GetValue(null);
-        }
-
-        public void Dispose() { }
-    }
-
-    public class AndroidJavaClass : AndroidJavaObject
-    {
-        public AndroidJavaClass(string className) : base(className) { }
     }
 
     // ---------- attributes ----------
@@ -500,15 +412,7 @@ namespace UnityEngine
         public float x, y;
         public Vector2(float x, float y) { this.x = x; this.y = y; }
         public static Vector2 zero { get { return new Vector2(0, 0); } }
-        public static Vector2 one { get { return new Vector2(1, 1); } }
-        public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
-        public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
-        public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
-        public static bool operator ==(Vector2 a, Vector2 b) { return a.x == b.x && a.y == b.y; }
-        public static bool operator !=(Vector2 a, Vector2 b) { return !(a == b); }
-        public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
-        public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-        public override bool Equals(object o) { return o is Vector2 v && v == this; }
+        public override bool Equals(object o) { return o is Vector2 v && v.x == x && v.y == y; }
         public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2); }
         public override string ToString() { return string.Format("({0:F1}, {1:F1})", x, y); }
     }
@@ -517,31 +421,11 @@ namespace UnityEngine
     {
         public float x, y, z;
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-        public Vector3(float x, float y) { this.x = x; this.y = y; z = 0; }
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
         public static Vector3 one { get { return new Vector3(1, 1, 1); } }
-        public static Vector3 up { get { return new Vector3(0, 1, 0); } }
-        public static Vector3 right { get { return new Vector3(1, 0, 0); } }
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
-        public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
-        public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
         public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
-        public static Vector3 operator *(float d, Vector3 a) { return a * d; }
-        public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
-        public static bool operator ==(Vector3 a, Vector3 b) { return a.x == b.x && a.y == b.y && a.z == b.z; }
-        public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
-        public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
-        {
-            t = Mathf.Clamp01(t);
-            return LerpUnclamped(a, b, t);
-        }
-        public static Vector3 LerpUnclamped(Vector3 a, Vector3 b, float t)
-        {
-            return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
-        }
-        public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
-        public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
-        public override bool Equals(object o) { return o is Vector3 v && v == this; }
+        public override bool Equals(object o) { return o is Vector3 v && v.x == x && v.y == y && v.z == z; }
         public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2); }
         public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z); }
     }
@@ -551,28 +435,15 @@ namespace UnityEngine
         public float x, y, z, w;
         public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
         public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
-        public static Quaternion Euler(float x, float y, float z) { return identity; }
-        public static Quaternion Euler(Vector3 e) { return identity; }
-        public Vector3 eulerAngles { get { return Vector3.zero; } }
     }
 
     public struct Color
     {
         public float r, g, b, a;
         public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-        public Color(float r, float g, float b) : this(r, g, b, 1f) { }
         public static Color white { get { return new Color(1, 1, 1, 1); } }
-        public static Color black { get { return new Color(0, 0, 0, 1); } }
         public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f, 1); } }
-        public static Color grey { get { return gray; } }
-        public static Color red { get { return new Color(1, 0, 0, 1); } }
-        public static Color green { get { return new Color(0, 1, 0, 1); } }
-        public static Color blue { get { return new Color(0, 0, 1, 1); } }
-        public static Color yellow { get { return new Color(1, 0.92156863f, 0.015686275f, 1); } }
-        public static Color clear { get { return new Color(0, 0, 0, 0); } }
-        public static bool operator ==(Color x, Color y) { return x.r == y.r && x.g == y.g && x.b == y.b && x.a == y.a; }
-        public static bool operator !=(Color x, Color y) { return !(x == y); }
-        public override bool Equals(object o) { return o is Color c && c == this; }
+        public override bool Equals(object o) { return o is Color c && c.r == r && c.g == g && c.b == b && c.a == a; }
         public override int GetHashCode() { return r.GetHashCode() ^ g.GetHashCode() ^ b.GetHashCode() ^ a.GetHashCode(); }
         public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
     }
@@ -580,21 +451,6 @@ namespace UnityEngine
     public static class Mathf
     {
         public static float Clamp01(float v) { return v < 0 ? 0 : v > 1 ? 1 : v; }
-        public static float Clamp(float v, float min, float max) { return v < min ? min : v > max ? max : v; }
-        public static int Clamp(int v, int min, int max) { return v < min ? min : v > max ? max : v; }
-        public static float Abs(float v) { return Math.Abs(v); }
-        public static int Abs(int v) { return Math.Abs(v); }
-        public static float Min(float a, float b) { return a < b ? a : b; }
-        public static float Max(float a, float b) { return a > b ? a : b; }
-        public static int Min(int a, int b) { return a < b ? a : b; }
-        public static int Max(int a, int b) { return a > b ? a : b; }
-        public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
-        public static int FloorToInt(float f) { return (int)Math.Floor(f); }
-        public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
-        public static int RoundToInt(float f) { return (int)Math.Round(f, MidpointRounding.ToEven); }
-        public static float Sin(float f) { return (float)Math.Sin(f); }
-        public static float Cos(float f) { return (float)Math.Cos(f); }
-        public const float PI = (float)Math.PI;
     }
 
     public class Collider : Component
@@ -604,7 +460,5 @@ namespace UnityEngine
 
     public class BoxCollider : Collider
     {
-        public Vector3 center;
-        public Vector3 size;
     }
 }
