@@ -45,7 +45,8 @@ public static class Player
 		return 0;
 	}
 
-	/// <summary>The scene's root objects and what no rule of the engine makes: the ten stones.</summary>
+	/// <summary>The scene's root objects and what no rule of the engine makes: the ten stones, and
+	/// the hidden state of four dialogs.</summary>
 	public static void MakeScene()
 	{
 		GameObject sdk = new GameObject("MySdkMgr");
@@ -63,6 +64,13 @@ public static class Player
 				TweenPosition twp = stone.gameObject.AddComponent<TweenPosition>();
 				twp.enabled = false;
 			}
+		}
+
+		// Dialogs the scene keeps hidden until their buttons open them.
+		foreach (string path in new string[] { "PanelMainGame/SubPanelDepot/KuaisuJdPanel", "PanelMainGame/SubPanelDepot/usePanel",
+			"PanelMainGame/SubPanelMe/transferPanel", "PanelMainGame/SubPanelMe/changepwdPanel" })
+		{
+			scene.transform.Find(path).gameObject.SetActive(false);
 		}
 	}
 
