@@ -144,6 +144,7 @@ public class PanelLogin : BaseView
             yield return null;
         }
         m_loadingRoot.gameObject.SetActive(false);
+        SceneMgr.Instance.newlyStart = false;
 
         string lastloginTimeString = PlayerPrefs.GetString("xxxxlastLogintime", string.Empty);
         if (string.IsNullOrEmpty(lastloginTimeString))
@@ -164,8 +165,6 @@ public class PanelLogin : BaseView
                 ClickLogin(null);
             }
         }
-
-        SceneMgr.Instance.newlyStart = false;
     }
 
     void OnClick_TitleTexture(GameObject go)

@@ -160,7 +160,7 @@ public class PlayerPanelTests : IClassFixture<FastDigServerFixture>
 			p.Send("type " + PlayerSession.Login + "wRoot/inAccount 13600000005", "type " + PlayerSession.Login + "wRoot/inPassword1 new",
 				"click " + PlayerSession.Login + "btnLogin", "wait 0.3", "click SceneMgr/PanelMineField/EnterBtn", "wait 0.3");
 			Assert.Contains("label " + G + "MeInfo/Name", p.Screen());
-			p.Send("click " + G + "SubPanelBottomTabs/5", "click " + Me + "btns/logout", "wait 0.3");
+			p.Send("click " + G + "SubPanelBottomTabs/5", "click " + Me + "btns/logout", "wait 1.5");
 			string s = p.Screen();
 			Assert.Contains("input " + PlayerSession.Login + "wRoot/inAccount", s);
 			Assert.DoesNotContain(G, s);
