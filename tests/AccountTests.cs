@@ -79,17 +79,37 @@ public class AccountTests : IClassFixture<ServerFixture>
 	}
 
 	[Fact]
-	public void WithNoServerLoginShowsTipAndSpinnerGoes()
+	public void WithNoServerAtTheTypedIPLoginShowsTipAndSpinnerGoesThenNextSendConnects()
 	{
-		using (PlayerSession p = new PlayerSession(PlayerSession.FreePort()))
+		using (PlayerSession p = new PlayerSession(m_oServer.m_iPort))
 		{
 			p.Start();
-			p.Send("wait 1.2", "click " + Reg + "btnLogin", "type " + Login + "wRoot/inAccount 1", "type " + Login + "wRoot/inPassword1 x", "click " + Login + "btnLogin");
+			p.Send("wait 1.2", "click " + Reg + "btnLogin", "type SceneMgr/PanelLogin/inIP 127.0.0.2", "type " + Login + "wRoot/inAccount 1",
+				"type " + Login + "wRoot/inPassword1 x", "click " + Login + "btnLogin");
 			Assert.Contains("sprite SceneMgr/Juhua: juhua", p.Screen());
 			p.Send("wait 0.5");
 			string screen = p.Screen();
 			Assert.Contains("SceneMgr/Tips/tips(Clone): connect server failed", screen);
 			Assert.DoesNotContain("SceneMgr/Juhua", screen);
+
+			p.Send("wait 1.1", "type SceneMgr/PanelLogin/inIP 127.0.0.1", "click " + Login + "btnLogin", "wait 0.5");
+			Assert.Contains("SceneMgr/Tips/tips(Clone): wrong account or password", p.Screen());
+		}
+	}
+
+	[Fact]
+	public void LostConnectionShowsTip()
+	{
+		ServerFixture server = new ServerFixture();
+		using (PlayerSession p = new PlayerSession(server.m_iPort))
+		{
+			p.Start();
+			p.Send("wait 1.2", "click " + Reg + "btnLogin", "type " + Login + "wRoot/inAccount 1", "type " + Login + "wRoot/inPassword1 x",
+				"click " + Login + "btnLogin", "wait 0.5");
+			Assert.Contains("SceneMgr/Tips/tips(Clone): wrong account or password", p.Screen());
+			server.Dispose();
+			p.Send("wait 0.5");
+			Assert.Contains("SceneMgr/Tips/tips(Clone): disconnected from server", p.Screen());
 		}
 	}
 }
