@@ -126,17 +126,18 @@ namespace G_Engine
 
 /// <summary>
 /// The new-player guide: steps 0 to 4 in order, each taking over one click. It is kept done in
-/// PlayerPrefs once step 4 has run.
+/// PlayerPrefs once step 4 has run; the step counter, read from that mark at the start, is what
+/// tells whether the guide can run, so clearing the prefs does not bring it back halfway.
 /// </summary>
 public static class GuideController
 {
 	public const string s_sGuideDoneKey = "xxxxguidedone";
 	public const int s_iLastStep = 4;
-	private static int s_iStep = 0;
+	private static int s_iStep = PlayerPrefs.GetInt(s_sGuideDoneKey, 0) == 0 ? 0 : s_iLastStep + 1;
 
 	public static bool CanStartGuideEvent()
 	{
-		return PlayerPrefs.GetInt(s_sGuideDoneKey, 0) == 0;
+		return s_iStep <= s_iLastStep;
 	}
 
 	/// <summary>
@@ -149,8 +150,8 @@ public static class GuideController
 		{
 			return false;
 		}
-		s_iStep++;
 		G_Engine.G_EventHandler.SendEvent(G_Engine.G_EventChannel.Helper, "Guide" + (ProcessStage)(n + 1));
+		s_iStep++;
 		if (n == s_iLastStep)
 		{
 			PlayerPrefs.SetInt(s_sGuideDoneKey, 1);

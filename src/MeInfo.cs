@@ -99,14 +99,13 @@ public class MeInfo : BaseView
 		var playerInfo = GameDataMgr.Instance.m_curDigger;
 		var mineInfo = GameDataMgr.Instance.m_curMine;
 
-		// The first Show seeds the comparison baseline. The layer is stored here as ThisLevel + 1,
-		// while MoveUpAndDown stores the raw ThisLevel.
+		// The first Show seeds the comparison baseline, as MoveUpAndDown stores it.
 		if (!PlayerPrefs.HasKey (LASTRANDK)) {
 			PlayerPrefs.SetInt (LASTRANDK, (int)playerInfo.ThisRank);
 		}
 
 		if (!PlayerPrefs.HasKey (LASTLAYER)) {
-			PlayerPrefs.SetInt (LASTLAYER, (int)playerInfo.ThisLevel + 1);
+			PlayerPrefs.SetInt (LASTLAYER, (int)playerInfo.ThisLevel);
 		}
 
 

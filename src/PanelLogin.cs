@@ -118,6 +118,7 @@ public class PanelLogin : BaseView
         }
         
         string ip = PlayerPrefs.GetString(s_sLocalKeyIP, string.Empty);
+        m_ServerIP.value = ip;
         if (SceneMgr.Instance.newlyStart == true) //처음시작일때에만
         {
             StartCoroutine(LoadingCr(1f));

@@ -300,6 +300,7 @@ public class SubPanelMe : BaseView
 			return;
 		}
 
+		PlayerPrefs.SetString(Config.lastLoginPass, m_newPwd2.value);
 		OnClick_CloseChangePwd(null);
 		
 		// After a password change, session data is cleared and the player is sent back to login.

@@ -202,10 +202,7 @@ public class SubPanelRank : BaseView
 	public override void RefreshDabaojian(Dabaojian dd)
 	{
 		base.RefreshDabaojian(dd);
-		// Every call rewrites the same rows, so what stays visible is the wealth ranking from the
-		// last call.
-		RefreshUI(true);
-		RefreshUI(false);
-		RefreshUI(true);
+		// Redraws the list that is shown.
+		RefreshUI(m_title.text != "Speed");
 	}
 }

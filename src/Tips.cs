@@ -104,14 +104,6 @@ public class Tips : BaseView {
 		m_pmdtwp = m_pmdLabel.GetComponent<TweenPosition> ();
 		m_pmdTrans.gameObject.SetActive (false);
 
-		m_createRoomForOthersGo = Utils.FindTrans (m_trans, "m_createRoomForOthersGo").gameObject;
-		m_roomInfoLabel = Utils.FindTrans (m_createRoomForOthersGo.transform, "m_roomInfoLabel").GetComponent<UILabel> ();
-		Utils.Find (m_createRoomForOthersGo.transform, "HideCreateForOtherInterface", HideCreateForOtherInterface);
-		Utils.Find (m_createRoomForOthersGo.transform, "EnterRoom", EnterRoom);
-		Utils.Find (m_createRoomForOthersGo.transform, "CopyRoomId", CopyRoomId);
-		Utils.Find (m_createRoomForOthersGo.transform, "InviteFriend", InviteFriend);
-		m_createRoomForOthersGo.SetActive (false);
-
 		m_trans.gameObject.SetActive (true);
 	}
 

@@ -94,6 +94,11 @@ public class AccountTests : IClassFixture<ServerFixture>
 
 			p.Send("wait 1.1", "type SceneMgr/PanelLogin/inIP 127.0.0.1", "click " + Login + "btnLogin", "wait 0.5");
 			Assert.Contains("SceneMgr/Tips/tips(Clone): wrong account or password", p.Screen());
+			p.Stop();
+
+			p.Start();
+			p.Send("wait 1.2");
+			Assert.Contains("input SceneMgr/PanelLogin/inIP: 127.0.0.1", p.Screen());
 		}
 	}
 

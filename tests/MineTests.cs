@@ -43,6 +43,7 @@ public class MineTests : IClassFixture<FastDigServerFixture>
 			p.Send("click " + G + "SubPanelDepot/jdbtn", "wait 1.1");
 			s = p.Screen();
 			Assert.Contains("blank " + G + "GuideMaskRap", s);
+			Assert.DoesNotContain("MeInfo/upSprite", s);
 			Assert.Equal("100", PlayerSession.Label(s, G + "MeInfo/Coin/Coin2"));
 			Assert.Equal("not digging", PlayerSession.Label(s, V + "lDiggerInfo"));
 
@@ -52,6 +53,13 @@ public class MineTests : IClassFixture<FastDigServerFixture>
 			s = p.Screen();
 			Assert.Contains("label " + G + "MeInfo/Name", s);
 			Assert.DoesNotContain("WelcomePopup", s);
+			p.Stop();
+
+			// The setting's exit clears the prefs; the guide stays done and the coins follow the data.
+			p.Start();
+			p.Send("wait 1.6", "click SceneMgr/PanelMineField/EnterBtn", "wait 0.5", "call SceneMgr/Tips ShowSetting",
+				"click SceneMgr/Tips/m_settingTransRoot/m_exitBtn", "click " + V + "Tili/Add", "click " + V + "BuyTiliPanel/one", "wait 0.3");
+			Assert.Equal("99", PlayerSession.Label(p.Screen(), G + "MeInfo/Coin/Coin2"));
 		}
 	}
 
@@ -189,8 +197,19 @@ public class MineTests : IClassFixture<FastDigServerFixture>
 				invitee.Send("click SceneMgr/PanelMineField/EnterBtn", "wait 0.5");
 				Assert.Contains("blank " + G + "PopupsAnchor/WelcomePopup", invitee.Screen());
 			}
+			// Four more use the code; a sixth is refused.
+			for (int i = 8; i <= 12; i++)
+			{
+				using (PlayerSession invitee = new PlayerSession(m_oServer.m_iPort))
+				{
+					invitee.Start();
+					invitee.Send("wait 1.2");
+					invitee.Register(m_oServer, "137000000" + i.ToString("D2"), "pw", code);
+					Assert.Equal(i == 12, invitee.Screen().Contains("tips(Clone): inviter code used up"));
+				}
+			}
 			p.Send("click " + V + "InviteFriendShare/bg", "wait 3.2", "click " + V + "InviteFriend", "click " + V + "InviteFriendPanel/pic");
-			Assert.Equal("rest times 4", PlayerSession.Label(p.Screen(), V + "InviteFriendShare/resttimes"));
+			Assert.Equal("rest times 0", PlayerSession.Label(p.Screen(), V + "InviteFriendShare/resttimes"));
 		}
 	}
 }

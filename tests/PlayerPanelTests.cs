@@ -103,6 +103,13 @@ public class PlayerPanelTests : IClassFixture<FastDigServerFixture>
 			s = p.Screen();
 			Assert.Equal("Speed", Label(s, G + "SubPanelRank/title/t"));
 			Assert.Equal("1", Label(s, G + "SubPanelRank/myrank/speed"));
+			int rows = Regex.Matches(s, "Grid/itemtemp[^/]*/speed").Count;
+			using (PlayerSession q = new PlayerSession(m_oServer.m_iPort))
+			{
+				q.RegisterAndEnterMine(m_oServer, "13600000008");
+			}
+			p.Send("wait 3.5");
+			Assert.Equal(rows + 1, Regex.Matches(p.Screen(), "Grid/itemtemp[^/]*/speed").Count);
 
 			p.Send("click " + G + "SubPanelBottomTabs/5");
 			s = p.Screen();
@@ -155,10 +162,9 @@ public class PlayerPanelTests : IClassFixture<FastDigServerFixture>
 				"type " + Me + "changepwdPanel/new1 new", "type " + Me + "changepwdPanel/new2 nev", "click " + Me + "changepwdPanel/ok");
 			Assert.Contains("tips(Clone): The new password are inconfirmity", p.Screen());
 			p.Send("type " + Me + "changepwdPanel/new2 new", "click " + Me + "changepwdPanel/ok", "wait 0.3");
-			Assert.Contains("input " + PlayerSession.Login + "wRoot/inAccount", p.Screen());
+			Assert.Contains("input " + PlayerSession.Login + "wRoot/inAccount: 13600000005", p.Screen());
 
-			p.Send("type " + PlayerSession.Login + "wRoot/inAccount 13600000005", "type " + PlayerSession.Login + "wRoot/inPassword1 new",
-				"click " + PlayerSession.Login + "btnLogin", "wait 0.3", "click SceneMgr/PanelMineField/EnterBtn", "wait 0.3");
+			p.Send("click " + PlayerSession.Login + "btnLogin", "wait 0.3", "click SceneMgr/PanelMineField/EnterBtn", "wait 0.3");
 			Assert.Contains("label " + G + "MeInfo/Name", p.Screen());
 			p.Send("click " + G + "SubPanelBottomTabs/5", "click " + Me + "btns/logout", "wait 1.5");
 			string s = p.Screen();

@@ -173,6 +173,8 @@ public class GameServer
 		else if (!m_dSmsCodes.TryGetValue(r.Account, out sCode) || sCode != r.SmsVerifyCode) resp.Header = Err("verify code wrong");
 		else if (r.InviterCode != "" && (oInviter = m_dAccounts.Values.FirstOrDefault(a => a.InviteCode == r.InviterCode)) == null)
 			resp.Header = Err("inviter code unknown");
+		// A code takes Config.maxInviteNum invitees, so the inviter's card counts down to 0.
+		else if (oInviter != null && oInviter.InviteeList.Count >= Config.maxInviteNum) resp.Header = Err("inviter code used up");
 		if (resp.Header != null) return resp;
 
 		m_dSmsCodes.Remove(r.Account);
