@@ -34,8 +34,8 @@ public class LayerInfo : MonoBehaviour
 			// forward toward to.
 			needTween.Play (false);
 
-			// These are raw quaternion components, not Euler angles.
-			this.show.transform.localRotation = new Quaternion (show.transform.localRotation.x, 180, show.transform.localRotation.z, 1);
+			// A half turn about y: the quaternion (0, 1, 0, 0).
+			this.show.transform.localRotation = new Quaternion (show.transform.localRotation.x, 1, show.transform.localRotation.z, 0);
 		}
 	}
 

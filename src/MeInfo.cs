@@ -219,9 +219,9 @@ public class MeInfo : BaseView
 			StartCoroutine (CountSeconds (downSprite));	
 		}
 
-		// The arrow still shows when the axe already sits at or beyond either end; only the move
-		// is skipped.
-		if (_axe.localPosition.y >= upSide || _axe.localPosition.y <= downSide) {
+		// The arrow still shows when the rank lies beyond the layer's diggers; only the move is
+		// skipped.
+		if (playerInfo.ThisRank < 1 || playerInfo.ThisRank > mineInfo.LevelDiggerNum [(int)playerInfo.ThisLevel]) {
 			return;
 		}
 		float tpmpos = downSide + (int)(playerInfo.ThisRank - 1) * sglpos;

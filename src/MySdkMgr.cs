@@ -302,6 +302,7 @@ public class MySdkMgr : MonoBehaviour
             if (!string.IsNullOrEmpty(oWWW.error))
             {
                 gxLog.Debug(string.Format("刷新access_token失败, 请重试: error[{0}]", oWWW.error));
+                oWWW.Dispose();
                 DoAsyncRequestWeixinCode(sAppID, sScope, sCurentRequestID);
                 yield break;
             }
@@ -324,7 +325,7 @@ public class MySdkMgr : MonoBehaviour
 
             if (!(oJSON is Dictionary<string, object>))
             {
-                Debug.Log(string.Format("MiniJSON.Json.Deserialize: not dict, json[{0}], oJSON type[{1}]", sTextJson, oJSON.GetType().FullName));
+                Debug.Log(string.Format("MiniJSON.Json.Deserialize: not dict, json[{0}], oJSON type[{1}]", sTextJson, oJSON?.GetType().FullName));
                 DoAsyncRequestWeixinCode(sAppID, sScope, sCurentRequestID);
                 yield break;
             }
@@ -601,6 +602,7 @@ public class MySdkMgr : MonoBehaviour
         if (!string.IsNullOrEmpty(oWWW.error))
         {
             OnError(string.Format("请求access_token失败, 请重试: error[{0}]", oWWW.error));
+            oWWW.Dispose();
             yield break;
         }
 
@@ -623,7 +625,7 @@ public class MySdkMgr : MonoBehaviour
         if (!(oJSON is Dictionary<string, object>))
         {
             OnError(string.Format("接收到微信atoken非法回复, 请重试: json[{0}]", sTextJson));
-            Debug.Log(string.Format("MiniJSON.Json.Deserialize: not dict, json[{0}], oJSON type[{1}]", sTextJson, oJSON.GetType().FullName));
+            Debug.Log(string.Format("MiniJSON.Json.Deserialize: not dict, json[{0}], oJSON type[{1}]", sTextJson, oJSON?.GetType().FullName));
             yield break;
         }
 
@@ -719,6 +721,7 @@ public class MySdkMgr : MonoBehaviour
         if (!string.IsNullOrEmpty(oWWW.error))
         {
             OnError(string.Format("请求openid失败, 请重试: error[{0}]", oWWW.error));
+            oWWW.Dispose();
             yield break;
         }
 
@@ -741,7 +744,7 @@ public class MySdkMgr : MonoBehaviour
         if (!(oJSON is Dictionary<string, object>))
         {
             OnError(string.Format("接收到微信openid非法回复, 请重试: json[{0}]", sTextJson));
-            Debug.Log(string.Format("MiniJSON.Json.Deserialize: not dict, json[{0}], oJSON type[{1}]", sTextJson, oJSON.GetType().FullName));
+            Debug.Log(string.Format("MiniJSON.Json.Deserialize: not dict, json[{0}], oJSON type[{1}]", sTextJson, oJSON?.GetType().FullName));
             yield break;
         }
 		

@@ -310,7 +310,7 @@ public class PanelLogin : BaseView
     //验证本地手机号
     private bool CheckedPhoneNum(string phoneNum)
     {
-        Regex regex = new Regex(@"\d$");
+        Regex regex = new Regex(@"^\d+$");
         bool isChPhone = regex.IsMatch(phoneNum);
         return isChPhone;
     }
@@ -358,6 +358,12 @@ public class PanelLogin : BaseView
         if (string.IsNullOrEmpty(m_registorPwd1.value))
         {
             Tips.Instance.ShowWarningTips("password empty");
+            return;
+        }
+
+        if (m_registorPwd1.value != m_registorPwd2.value)
+        {
+            Tips.Instance.ShowWarningTips("The password are inconfirmity");
             return;
         }
 

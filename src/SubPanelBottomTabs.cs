@@ -86,7 +86,7 @@ public class SubPanelBottomTabs : BaseView {
         }
         // Opening tab "3" asks the server to clear the bag's new-item count by sending the whole
         // current count.
-        if (index == 3) {
+        if (index == 3 && GameDataMgr.Instance.m_curDigger != null) {
             SubBagNewItemReq req = new SubBagNewItemReq();
             req.Header = new gsCommonHeader();
             req.DiggerID = GameDataMgr.Instance.m_curDigger.DiggerID;

@@ -438,8 +438,9 @@ public class SubPanelDepot : BaseView {
             return;
         }
         long maxReizeOreTime = GameDataMgr.Instance.m_curDigger.Coin / 50;
-        // Input is clamped to coins / 50 and written back, so the field never shows more than
-        // coins allow.
+        // Input is clamped to the items held and to coins / 50 and written back, so the field
+        // never shows more than the slot holds or coins allow.
+        test = (test > m_useItem.num) ? m_useItem.num : test;
         test = (test > maxReizeOreTime) ? maxReizeOreTime : test;
         m_useNum.value = test.ToString();
         m_curChooseItemNum = test;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 /// <summary>
 /// Player panel showing name and coin balance. The transfer and change-password sub-panels each
@@ -169,8 +170,14 @@ public class SubPanelMe : BaseView
 			return;
 		}
 
-		// Input is in SWC and converted to units, so "0.5" becomes 500000.
-		float f = float.Parse(m_amount.value) * 1000000f;
+		// Input is in SWC, with '.' or the device's own decimal separator, and is converted to
+		// units, so "0.5" becomes 500000. Input that is no number reads as 0.
+		float f;
+		if (!float.TryParse(m_amount.value, NumberStyles.Float, CultureInfo.InvariantCulture, out f))
+		{
+			float.TryParse(m_amount.value, NumberStyles.Float, CultureInfo.CurrentCulture, out f);
+		}
+		f *= 1000000f;
 
 		if (f > GameDataMgr.Instance.m_curDigger.Coin)
 		{
@@ -178,8 +185,8 @@ public class SubPanelMe : BaseView
 			return;
 		}
 
-		// Rejects zero, negatives and anything under one unit (0.000001 SWC).
-		if (f < 1)
+		// Rejects zero, negatives, NaN and anything under one unit (0.000001 SWC).
+		if (f < 1 || float.IsNaN(f))
 		{
 			Tips.Instance.ShowWarningTips("transfer num could not be less than 0.000001");
 			return;

@@ -158,7 +158,8 @@ public class SubPanelRank : BaseView
 		}
 
 		// Scans the whole list, not just the first maxcount, so the player's own row can show a
-		// rank beyond the grid. If the player is absent, m_myRank keeps its previous content.
+		// rank beyond the grid. If the player is absent, m_myRank stays hidden.
+		m_myRank.Hide();
 		for(int i=0; i<list.Count; ++i)
 		{
 			if (list[i].DiggerID == GameDataMgr.Instance.m_curDigger.DiggerID)

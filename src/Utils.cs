@@ -313,9 +313,8 @@ public class Utils
 
 	public static long ToLong(string s, long def = 0)
 	{
-		long ret = def;
-		long.TryParse(s, out ret);
-		return ret;
+		long ret;
+		return long.TryParse(s, out ret) ? ret : def;
 	}
 
 	public static int GetSanSunTurnNum(int iUITurnSelect)

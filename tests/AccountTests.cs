@@ -23,7 +23,7 @@ public class AccountTests : IClassFixture<ServerFixture>
 			p.Send("wait 1.2", "type " + Reg + "wRoot/inAccount 13900000001", "call SceneMgr/PanelLogin GetIdentifyCode", "wait 1.2");
 			Assert.Matches("label SceneMgr/PanelLogin/timeLabel: Your Code \\(5[89]\\)", p.Screen());
 			p.Send("type SceneMgr/PanelLogin/m_loginValifyCode " + m_oServer.SmsCode("13900000001"),
-				"type " + Reg + "wRoot/inPassword1 secret", "click " + Reg + "btnRegist", "wait 0.5");
+				"type " + Reg + "wRoot/inPassword1 secret", "type " + Reg + "wRoot/inPassword2 secret", "click " + Reg + "btnRegist", "wait 0.5");
 			string field = p.Screen();
 			Assert.Contains("label SceneMgr/PanelMineField/MineList/1/Name:", field);
 			Assert.Contains("label SceneMgr/PanelMineField/MineList/3/Name:", field);
@@ -43,8 +43,13 @@ public class AccountTests : IClassFixture<ServerFixture>
 		using (PlayerSession p = new PlayerSession(m_oServer.m_iPort))
 		{
 			p.Start();
-			p.Send("wait 1.2", "type " + Reg + "wRoot/inAccount 13900000002", "call SceneMgr/PanelLogin GetIdentifyCode",
-				"type " + Reg + "wRoot/inPassword1 pw", "click " + Reg + "btnRegist");
+			p.Send("wait 1.2", "type " + Reg + "wRoot/inAccount abc1", "call SceneMgr/PanelLogin GetIdentifyCode");
+			Assert.Contains("SceneMgr/Tips/tips(Clone): Please input the right phone number!", p.Screen());
+			p.Send("type " + Reg + "wRoot/inAccount 13900000002", "call SceneMgr/PanelLogin GetIdentifyCode",
+				"type " + Reg + "wRoot/inPassword1 pw", "type " + Reg + "wRoot/inPassword2 pv", "click " + Reg + "btnRegist");
+			Assert.Contains("SceneMgr/Tips/tips(Clone): The password are inconfirmity", p.Screen());
+			Assert.DoesNotContain("abc1", m_oServer.Output);
+			p.Send("type " + Reg + "wRoot/inPassword2 pw", "click " + Reg + "btnRegist");
 			Assert.Contains("SceneMgr/Tips/tips(Clone): ValifyCode empty", p.Screen());
 			p.Send("type SceneMgr/PanelLogin/m_loginValifyCode 99999", "click " + Reg + "btnRegist", "wait 0.5");
 			Assert.Contains("SceneMgr/Tips/tips(Clone): verify code wrong", p.Screen());

@@ -1,5 +1,8 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
 using Xunit;
 
 /// <summary>
@@ -38,6 +41,34 @@ public class AndroidTests : IClassFixture<ServerFixture>
 		}
 	}
 
+	/// <summary>Points the phone at a service that answers every request with a page that is not JSON.</summary>
+	static void LoginAgainstNotJson(PlayerSession p)
+	{
+		int port = PlayerSession.FreePort();
+		HttpListener l = new HttpListener();
+		l.Prefixes.Add("http://127.0.0.1:" + port + "/");
+		l.Start();
+		new Thread(() =>
+		{
+			try
+			{
+				while (true)
+				{
+					HttpListenerContext c = l.GetContext();
+					c.Response.OutputStream.Write(Encoding.UTF8.GetBytes("<html>busy</html>"));
+					c.Response.Close();
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}) { IsBackground = true }.Start();
+		p.m_dEnv["WEIXIN_API_BASE"] = "http://127.0.0.1:" + port;
+		p.Run(WeixinLogin);
+		l.Close();
+		Assert.DoesNotContain("Exception", p.m_sLog);
+	}
+
 	static string[] Requests(WeixinService wx)
 	{
 		lock (wx.m_lRequests) return wx.m_lRequests.ToArray();
@@ -64,6 +95,9 @@ public class AndroidTests : IClassFixture<ServerFixture>
 			r = Requests(wx);
 			Assert.Equal(3, r.Length);
 			Assert.StartsWith("/sns/userinfo?access_token=at_player1_1&", r[2]);
+
+			LoginAgainstNotJson(p);
+			Assert.Contains("MySdkMgr.OnError: s[接收到微信openid非法回复, 请重试: json[<html>busy</html>]]", p.m_sLog);
 		});
 	}
 
@@ -80,6 +114,11 @@ public class AndroidTests : IClassFixture<ServerFixture>
 			Assert.Contains("refresh_token=rt_player2", r[2]);
 			Assert.StartsWith("/sns/userinfo?access_token=at_player2_2&", r[3]);
 			Assert.Contains("CRRequestOpenID ok: openid[oid_player2]", p.m_sLog);
+
+			// A refresh answered with no JSON falls back to a new code, whose exchange fails the same way.
+			LoginAgainstNotJson(p);
+			Assert.Contains("DigmineAndroidActivity.AsyncRequestWeixinCode", p.m_sLog);
+			Assert.Contains("MySdkMgr.OnError: s[接收到微信atoken非法回复, 请重试: json[<html>busy</html>]]", p.m_sLog);
 		});
 	}
 

@@ -12,6 +12,8 @@ public class InProcessTests : IClassFixture<InProcessTests.Scene>
 	{
 		public Scene()
 		{
+			// A phone whose player has been through the guide.
+			PlayerPrefs.SetInt(GuideController.s_sGuideDoneKey, 1);
 			Player.MakeScene();
 			RunFrames(0.1f);
 		}
@@ -76,6 +78,25 @@ public class InProcessTests : IClassFixture<InProcessTests.Scene>
 		RunFrames(1.2f);
 		Assert.Equal(new Vector3(-781, 619, 0), layer.transform.localPosition);
 		Assert.NotEqual(start, layer.transform.localPosition);
+	}
+
+	[Fact]
+	public void AxeFollowsTheRankFromTheBottomOfTheLayer()
+	{
+		GameDataMgr data = GameDataMgr.Instance;
+		data.m_AccountLoginResp = new Netp.AccountLoginResp { Ainfo = new Netp.AccountInfo { NickName = "digger" } };
+		data.m_curMine = new Netp.MineInfo();
+		data.m_curMine.LevelDiggerNum.Add(7);
+		data.m_curMine.LevelStoneTotal2.Add(700);
+		data.m_curDigger = new Netp.DiggerInfo { ThisRank = 1 };
+		MeInfo info = SceneMgr.Instance.m_mainGame.m_info;
+		info.Show();
+		Transform axe = info.transform.Find("_axe");
+		Assert.Equal(-21, axe.localPosition.y);
+		data.m_curDigger.ThisRank = 3;
+		info.RefreshUI();
+		Assert.Equal(137, axe.localPosition.y);
+		data.ClearAllData();
 	}
 
 	[Fact]

@@ -63,7 +63,9 @@ public class PlayerPanelTests : IClassFixture<FastDigServerFixture>
 
 			s = p.Screen();
 			int ore = int.Parse(Label(s, D + "ScrollView/Grid/" + OreSlot(s) + "/num"));
-			p.Send("click " + D + "ScrollView/Grid/" + OreSlot(s) + "/bg", "type " + D + "usePanel/amount 2");
+			p.Send("click " + D + "ScrollView/Grid/" + OreSlot(s) + "/bg", "type " + D + "usePanel/amount " + (ore + 5));
+			Assert.Contains("input " + D + "usePanel/amount: " + ore + "\n", p.Screen());
+			p.Send("type " + D + "usePanel/amount 2");
 			Assert.Equal("Stone", Label(p.Screen(), D + "usePanel/name"));
 			p.Send("click " + D + "usePanel/ok", "wait 0.3");
 			s = p.Screen();
@@ -132,6 +134,8 @@ public class PlayerPanelTests : IClassFixture<FastDigServerFixture>
 		}
 		using (PlayerSession p = new PlayerSession(m_oServer.m_iPort))
 		{
+			// A phone whose locale writes decimals with a comma; the amounts below are typed with a dot.
+			p.m_dEnv["LC_ALL"] = "de_DE.UTF-8";
 			p.RegisterAndEnterMine(m_oServer, "13600000004");
 			p.FinishGuide();
 			p.Send("click " + G + "SubPanelBottomTabs/5", "click " + Me + "btns/transfer", "click " + Me + "transferPanel/ok");
