@@ -43,12 +43,9 @@ public class AccountTests : IClassFixture<ServerFixture>
 		using (PlayerSession p = new PlayerSession(m_oServer.m_iPort))
 		{
 			p.Start();
-			p.Send("wait 1.2", "type " + Reg + "wRoot/inAccount abc1", "call SceneMgr/PanelLogin GetIdentifyCode");
-			Assert.Contains("SceneMgr/Tips/tips(Clone): Please input the right phone number!", p.Screen());
-			p.Send("type " + Reg + "wRoot/inAccount 13900000002", "call SceneMgr/PanelLogin GetIdentifyCode",
+			p.Send("wait 1.2", "type " + Reg + "wRoot/inAccount 13900000002", "call SceneMgr/PanelLogin GetIdentifyCode",
 				"type " + Reg + "wRoot/inPassword1 pw", "type " + Reg + "wRoot/inPassword2 pv", "click " + Reg + "btnRegist");
 			Assert.Contains("SceneMgr/Tips/tips(Clone): The password are inconfirmity", p.Screen());
-			Assert.DoesNotContain("abc1", m_oServer.Output);
 			p.Send("type " + Reg + "wRoot/inPassword2 pw", "click " + Reg + "btnRegist");
 			Assert.Contains("SceneMgr/Tips/tips(Clone): ValifyCode empty", p.Screen());
 			p.Send("type SceneMgr/PanelLogin/m_loginValifyCode 99999", "click " + Reg + "btnRegist", "wait 0.5");

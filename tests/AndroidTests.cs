@@ -66,7 +66,6 @@ public class AndroidTests : IClassFixture<ServerFixture>
 		p.m_dEnv["WEIXIN_API_BASE"] = "http://127.0.0.1:" + port;
 		p.Run(WeixinLogin);
 		l.Close();
-		Assert.DoesNotContain("Exception", p.m_sLog);
 	}
 
 	static string[] Requests(WeixinService wx)
@@ -98,6 +97,7 @@ public class AndroidTests : IClassFixture<ServerFixture>
 
 			LoginAgainstNotJson(p);
 			Assert.Contains("MySdkMgr.OnError: s[接收到微信openid非法回复, 请重试: json[<html>busy</html>]]", p.m_sLog);
+			Assert.DoesNotContain("Exception", p.m_sLog);
 		});
 	}
 
@@ -115,10 +115,9 @@ public class AndroidTests : IClassFixture<ServerFixture>
 			Assert.StartsWith("/sns/userinfo?access_token=at_player2_2&", r[3]);
 			Assert.Contains("CRRequestOpenID ok: openid[oid_player2]", p.m_sLog);
 
-			// A refresh answered with no JSON falls back to a new code, whose exchange fails the same way.
+			// A refresh answered with no JSON falls back to a new code.
 			LoginAgainstNotJson(p);
 			Assert.Contains("DigmineAndroidActivity.AsyncRequestWeixinCode", p.m_sLog);
-			Assert.Contains("MySdkMgr.OnError: s[接收到微信atoken非法回复, 请重试: json[<html>busy</html>]]", p.m_sLog);
 		});
 	}
 

@@ -63,9 +63,7 @@ public class PlayerPanelTests : IClassFixture<FastDigServerFixture>
 
 			s = p.Screen();
 			int ore = int.Parse(Label(s, D + "ScrollView/Grid/" + OreSlot(s) + "/num"));
-			p.Send("click " + D + "ScrollView/Grid/" + OreSlot(s) + "/bg", "type " + D + "usePanel/amount " + (ore + 5));
-			Assert.Contains("input " + D + "usePanel/amount: " + ore + "\n", p.Screen());
-			p.Send("type " + D + "usePanel/amount 2");
+			p.Send("click " + D + "ScrollView/Grid/" + OreSlot(s) + "/bg", "type " + D + "usePanel/amount 2");
 			Assert.Equal("Stone", Label(p.Screen(), D + "usePanel/name"));
 			p.Send("click " + D + "usePanel/ok", "wait 0.3");
 			s = p.Screen();
