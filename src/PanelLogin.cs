@@ -109,7 +109,7 @@ public class PanelLogin : BaseView
         base.Show();
         int newuser = 0;
 
-        newuser = PlayerPrefs.GetInt("xxxxnewuser");
+        newuser = PlayerPrefs.GetInt(Config.newUserKey);
 
         if(newuser == 0){
             ShowRegistor();
@@ -125,8 +125,8 @@ public class PanelLogin : BaseView
         }
         else
         {
-            string name = PlayerPrefs.GetString("xxxlastLoginuser", string.Empty);
-            string pwd = PlayerPrefs.GetString("xxxlastLoginpwd", string.Empty);
+            string name = PlayerPrefs.GetString(Config.lastLoginUserName, string.Empty);
+            string pwd = PlayerPrefs.GetString(Config.lastLoginPass, string.Empty);
             if (!string.IsNullOrEmpty(name) && !string.IsNullOrEmpty(pwd))
             {
                 m_loginEmail.value = name;
@@ -147,7 +147,7 @@ public class PanelLogin : BaseView
         m_loadingRoot.gameObject.SetActive(false);
         SceneMgr.Instance.newlyStart = false;
 
-        string lastloginTimeString = PlayerPrefs.GetString("xxxxlastLogintime", string.Empty);
+        string lastloginTimeString = PlayerPrefs.GetString(Config.lastLoginTime, string.Empty);
         if (string.IsNullOrEmpty(lastloginTimeString))
         {
             yield break;
@@ -156,8 +156,8 @@ public class PanelLogin : BaseView
         long lastLoginTime = 0;
         if (long.TryParse(lastloginTimeString, out lastLoginTime) && gxTime.GetRealTimeMS() - lastLoginTime < 1000L * 60 * 60 * 24 * 10)
         {
-            string name = PlayerPrefs.GetString("xxxlastLoginuser", string.Empty);
-            string pwd = PlayerPrefs.GetString("xxxlastLoginpwd", string.Empty);
+            string name = PlayerPrefs.GetString(Config.lastLoginUserName, string.Empty);
+            string pwd = PlayerPrefs.GetString(Config.lastLoginPass, string.Empty);
             if (!string.IsNullOrEmpty(name) && !string.IsNullOrEmpty(pwd))
             {
                 m_loginEmail.value = name;
@@ -477,13 +477,13 @@ public class PanelLogin : BaseView
             return;
         }
         //새로운 회원인지
-        PlayerPrefs.SetInt("xxxxnewuser", 1);
+        PlayerPrefs.SetInt(Config.newUserKey, 1);
 
-        PlayerPrefs.SetString("xxxxlastLogintime", gxTime.GetRealTimeMS().ToString());
+        PlayerPrefs.SetString(Config.lastLoginTime, gxTime.GetRealTimeMS().ToString());
         int t = resp.Ainfo.Account.IndexOf('_');
         string str = resp.Ainfo.Account.Substring(t + 1, resp.Ainfo.Account.Length - 1 - t);
-        PlayerPrefs.SetString("xxxlastLoginuser", str);
-        PlayerPrefs.SetString("xxxlastLoginpwd", resp.Ainfo.Password);
+        PlayerPrefs.SetString(Config.lastLoginUserName, str);
+        PlayerPrefs.SetString(Config.lastLoginPass, resp.Ainfo.Password);
         GameDataMgr.Instance.myAccount = resp.Ainfo;
 
 

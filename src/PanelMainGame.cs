@@ -142,7 +142,7 @@ public class PanelMainGame : BaseView
 		if (GuideController.CanStartGuideEvent ()) {
 			m_info.RefreshUIForGuide (false);
 		}
-		PopupController.Instance.QueuePopup("WelcomePopup", 0);
+		PopupController.Instance.QueuePopup(UIPopupNames.WELCOMEPOPUP, 0);
 	}
 
 	private void ShowGuideClickStart() {

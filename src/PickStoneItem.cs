@@ -50,7 +50,7 @@ public class PickStoneItem
         {
             num.text = string.Empty;
         }
-        bread.gameObject.SetActive(pinfo.Type != 5);
+        bread.gameObject.SetActive(pinfo.Type != Config.Item_Stone);
     }
     public void Show()
     {

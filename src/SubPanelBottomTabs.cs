@@ -36,8 +36,8 @@ public class SubPanelBottomTabs : BaseView {
         base.Init();
 
         // Five tabs named "1" to "5" under this panel.
-        m_btns = new ButtonItem[5];
-        for (int i = 0; i < 5; i++) {
+        m_btns = new ButtonItem[Config.bottomBtnCnt];
+        for (int i = 0; i < Config.bottomBtnCnt; i++) {
             ButtonItem btn = new ButtonItem();
             btn.Init(Utils.FindTrans(m_trans, (i+1).ToString()), ClickBtn);
             m_btns[i] = btn;

@@ -61,28 +61,21 @@ class BagItem {
             // Ids 2, 3 and 4 are breads with purple, blue and green frames, and id 5 is ore with
             // no frame. Any other id keeps its previous sprites and only updates the count.
             switch (id) {
-                case 2:
-                case 3:
-                case 4:
-                case 5:
-                    switch (id-2) {
-                        case 0:
-                            icon.spriteName = "bread";
-                            frame.spriteName = "purple";
-                            break;
-                        case 1:
-                            icon.spriteName = "bread";
-                            frame.spriteName = "blue";
-                            break;
-                        case 2:
-                            icon.spriteName = "bread";
-                            frame.spriteName = "green";
-                            break;
-                        case 3:
-                            icon.spriteName = "kuang";
-                            frame.spriteName = string.Empty;
-                            break;
-                    }
+                case Config.Item_BigBread:
+                    icon.spriteName = "bread";
+                    frame.spriteName = "purple";
+                    break;
+                case Config.Item_MidBread:
+                    icon.spriteName = "bread";
+                    frame.spriteName = "blue";
+                    break;
+                case Config.Item_SmallBread:
+                    icon.spriteName = "bread";
+                    frame.spriteName = "green";
+                    break;
+                case Config.Item_Stone:
+                    icon.spriteName = "kuang";
+                    frame.spriteName = string.Empty;
                     break;
             }
             number.text = num.ToString();
@@ -239,11 +232,11 @@ public class SubPanelDepot : BaseView {
             // Guide data: slot 0 holds 10 ore (id 5), the other open slots are empty and coins are
             // 90000.
             if (i < 1)
-                m_items[i].Set(5, 10);
+                m_items[i].Set(Config.Item_Stone, 10);
             else
                 m_items[i].Set(-1, 0);
         }
-        Utils.SubRefreshCoin(m_gold, m_silver, m_copper, (long)90000);
+        Utils.SubRefreshCoin(m_gold, m_silver, m_copper, 90000);
     }
 
     public void RefreshUI() {
@@ -253,16 +246,14 @@ public class SubPanelDepot : BaseView {
 
         DiggerInfo digger = GameDataMgr.Instance.m_curDigger;
         
-        List<long> baglst = new List<long>();
-
         for (int i = 0; i < openBagItemCnt; i++) {
             // Entries past the bag list clear their slot. Entries past the open slots are never
             // shown.
             if (i < digger.BagList.Count) {
                 long item = digger.BagList[i];
                 // Each bag entry packs the count above the id, e.g. 30005 gives id 5 and count 3.
-                long id = item % 10000;
-                long num = item / 10000;
+                long id = item % Config.BagTypeMask;
+                long num = item / Config.BagTypeMask;
                 m_items[i].Set(id, num);
             }
             else {
@@ -292,54 +283,47 @@ public class SubPanelDepot : BaseView {
 
         // Each item costs at most 50 coins, so the default amount is capped by coins / 50. For
         // example, 175 coins and 10 items give 3.
-        long maxBreadNum = GameDataMgr.Instance.m_curDigger.Coin / 50;
+        long maxBreadNum = GameDataMgr.Instance.m_curDigger.Coin / Config.jiandingPrice;
         long inputBreadNum = (num > maxBreadNum) ? maxBreadNum : num;
 
         m_useItem.Set(true);
         m_useItem.Set(id, num);
         m_useNum.value = inputBreadNum.ToString();
         switch (id) {
-            case 2:
-            case 3:
-            case 4:
-            case 5:
-                switch (id-2) {
-                    case 0:
-                        m_title.text = "Bread(60Min)";
-                        m_detail.text = "Use it, you will get 60 minute physical power";
-                        m_tips1.text = "Get Power:";
-                        // Power shown is minutes per bread times the amount, e.g. 3 of the
-                        // 60-minute bread gives 180.
-                        m_tips2.text = (60 * inputBreadNum).ToString();
-                        m_tips2.gameObject.SetActive(true);
-                        m_tips3.gameObject.SetActive(false);
-                        break;
-                    case 1:
-                        m_title.text = "Bread(30Min)";
-                        m_detail.text = "Use it, you will get 30 minute physical power";
-                        m_tips1.text = "Get Power:";
-                        m_tips2.text = (30 * inputBreadNum).ToString();
-                        m_tips2.gameObject.SetActive(true);
-                        m_tips3.gameObject.SetActive(false);
-                        break;
-                    case 2:
-                        m_title.text = "Bread(10Min)";
-                        m_detail.text = "Use it, you will get 10 minute physical power";
-                        m_tips1.text = "Get Power:";
-                        m_tips2.text = (10 * inputBreadNum).ToString();
-                        m_tips2.gameObject.SetActive(true);
-                        m_tips3.gameObject.SetActive(false);
-                        break;
-                    case 3:
-                        m_title.text = "Stone";
-                        m_detail.text = "The Ores form mine that you have dug.Through the identification of ore,you will have a chance to get a large quantity of leek coins";
-                        m_tips1.text = "Spend:";
-                        m_tips2.gameObject.SetActive(false);
-                        // Appraisal costs 50 coins per ore, e.g. 3 ore cost 150.
-                        Utils.SubRefreshCoin(m_useGold, m_useSilver, m_useCopper, 50 * inputBreadNum);
-                        m_tips3.gameObject.SetActive(true);
-                        break;
-                }
+            case Config.Item_BigBread:
+                m_title.text = "Bread(60Min)";
+                m_detail.text = "Use it, you will get 60 minute physical power";
+                m_tips1.text = "Get Power:";
+                // Power shown is minutes per bread times the amount, e.g. 3 of the
+                // 60-minute bread gives 180.
+                m_tips2.text = (60 * inputBreadNum).ToString();
+                m_tips2.gameObject.SetActive(true);
+                m_tips3.gameObject.SetActive(false);
+                break;
+            case Config.Item_MidBread:
+                m_title.text = "Bread(30Min)";
+                m_detail.text = "Use it, you will get 30 minute physical power";
+                m_tips1.text = "Get Power:";
+                m_tips2.text = (30 * inputBreadNum).ToString();
+                m_tips2.gameObject.SetActive(true);
+                m_tips3.gameObject.SetActive(false);
+                break;
+            case Config.Item_SmallBread:
+                m_title.text = "Bread(10Min)";
+                m_detail.text = "Use it, you will get 10 minute physical power";
+                m_tips1.text = "Get Power:";
+                m_tips2.text = (10 * inputBreadNum).ToString();
+                m_tips2.gameObject.SetActive(true);
+                m_tips3.gameObject.SetActive(false);
+                break;
+            case Config.Item_Stone:
+                m_title.text = "Stone";
+                m_detail.text = "The Ores form mine that you have dug.Through the identification of ore,you will have a chance to get a large quantity of leek coins";
+                m_tips1.text = "Spend:";
+                m_tips2.gameObject.SetActive(false);
+                // Appraisal costs 50 coins per ore, e.g. 3 ore cost 150.
+                Utils.SubRefreshCoin(m_useGold, m_useSilver, m_useCopper, Config.jiandingPrice * inputBreadNum);
+                m_tips3.gameObject.SetActive(true);
                 break;
             default:
                 // Unknown ids leave the use panel closed, but the chosen id and count above are
@@ -353,10 +337,10 @@ public class SubPanelDepot : BaseView {
         // Quick appraisal covers all ore in the bag, capped by what coins can pay. For example, 7
         // ore and 260 coins give 5 ore for 250.
         long oreNum = GameDataMgr.GetDiggerBagStoneNum();
-        long maxReizeOreTime = GameDataMgr.Instance.m_curDigger.Coin / 50;
+        long maxReizeOreTime = GameDataMgr.Instance.m_curDigger.Coin / Config.jiandingPrice;
         long oreResize = (oreNum > maxReizeOreTime) ? maxReizeOreTime : oreNum;
         m_kuaisuOreAmount.text = oreResize.ToString();
-        Utils.SubRefreshCoin(m_kuaisuGold, m_kuaisuSilver, m_kuaisuCopper, oreResize * 50);
+        Utils.SubRefreshCoin(m_kuaisuGold, m_kuaisuSilver, m_kuaisuCopper, oreResize * Config.jiandingPrice);
 
         m_jiandingPanelRoot.gameObject.SetActive(true);
 
@@ -372,7 +356,7 @@ public class SubPanelDepot : BaseView {
     public void Click_kuaisuJianding(GameObject go) {
         // The amount is recomputed from current data rather than read back from the label.
         long oreNum = GameDataMgr.GetDiggerBagStoneNum();
-        long maxReizeOreTime = GameDataMgr.Instance.m_curDigger.Coin / 50;
+        long maxReizeOreTime = GameDataMgr.Instance.m_curDigger.Coin / Config.jiandingPrice;
         long oreResize = (oreNum > maxReizeOreTime) ? maxReizeOreTime : oreNum;
         SendJiandingStone(oreResize);
     }
@@ -382,9 +366,9 @@ public class SubPanelDepot : BaseView {
             return;
         // Id 5 is ore, so it goes to appraisal. The count is capped by coins again in case they
         // changed.
-        if (m_curChooseItemId == 5) {
+        if (m_curChooseItemId == Config.Item_Stone) {
             long inputOreNum = m_curChooseItemNum;
-            long maxReizeOreTime = GameDataMgr.Instance.m_curDigger.Coin / 50;
+            long maxReizeOreTime = GameDataMgr.Instance.m_curDigger.Coin / Config.jiandingPrice;
             long oreResize = (inputOreNum > maxReizeOreTime) ? maxReizeOreTime : inputOreNum;
             SendJiandingStone(oreResize);
         }
@@ -429,41 +413,40 @@ public class SubPanelDepot : BaseView {
     }
 
     void On_InputChange() {
-        long stoneNum = GameDataMgr.GetDiggerBagStoneNum();
         string value = m_useNum.value;
-        long test = -1;
+        long inputNum = -1;
         // Empty, non-numeric or negative input shows 0 and leaves the chosen count unchanged.
-        if (string.IsNullOrEmpty(value) || !long.TryParse(value, out test) || test < 0) {
+        if (string.IsNullOrEmpty(value) || !long.TryParse(value, out inputNum) || inputNum < 0) {
             m_tips2.text = "0";
             return;
         }
-        long maxReizeOreTime = GameDataMgr.Instance.m_curDigger.Coin / 50;
+        long maxReizeOreTime = GameDataMgr.Instance.m_curDigger.Coin / Config.jiandingPrice;
         // Input is clamped to the items held and to coins / 50 and written back, so the field
         // never shows more than the slot holds or coins allow.
-        test = (test > m_useItem.num) ? m_useItem.num : test;
-        test = (test > maxReizeOreTime) ? maxReizeOreTime : test;
-        m_useNum.value = test.ToString();
-        m_curChooseItemNum = test;
+        inputNum = (inputNum > m_useItem.num) ? m_useItem.num : inputNum;
+        inputNum = (inputNum > maxReizeOreTime) ? maxReizeOreTime : inputNum;
+        m_useNum.value = inputNum.ToString();
+        m_curChooseItemNum = inputNum;
 
         // Updates the preview for the chosen item: a coin cost for ore, power for the other ids.
         switch (m_curChooseItemId) {
-            case 0:
-                Utils.SubRefreshCoin(m_useGold, m_useSilver, m_useCopper, 50 * test);
+            case Config.Item_kuang:
+                Utils.SubRefreshCoin(m_useGold, m_useSilver, m_useCopper, Config.jiandingPrice * inputNum);
                 break;
             case 1:
-                m_tips2.text = (10 * test).ToString();
+                m_tips2.text = (10 * inputNum).ToString();
                 break;
-            case 2:
-                m_tips2.text = (60 * test).ToString();
+            case Config.Item_BigBread:
+                m_tips2.text = (60 * inputNum).ToString();
                 break;
-            case 3:
-                m_tips2.text = (30 * test).ToString();
+            case Config.Item_MidBread:
+                m_tips2.text = (30 * inputNum).ToString();
                 break;
-            case 4:
-                m_tips2.text = (10 * test).ToString();
+            case Config.Item_SmallBread:
+                m_tips2.text = (10 * inputNum).ToString();
                 break;
-            case 5:
-                Utils.SubRefreshCoin(m_useGold, m_useSilver, m_useCopper, 50 * test);
+            case Config.Item_Stone:
+                Utils.SubRefreshCoin(m_useGold, m_useSilver, m_useCopper, Config.jiandingPrice * inputNum);
                 break;
             default:
                 return;

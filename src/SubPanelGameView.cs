@@ -141,10 +141,8 @@ public class SubPanelGameView : BaseView
 
         m_stoneRoot = Utils.FindTrans(m_trans, "stones");
         m_stoneAnchor = Utils.FindTrans(m_stoneRoot, "anchor");
-        // The slot count of 10 is also written as a literal in the refresh and guide loops. Those
-        // must change together with this size.
-        m_stones = new PickStoneItem[10];
-        for(int i=0;i<10;++i)
+        m_stones = new PickStoneItem[Config.showStoneCnt];
+        for(int i=0;i<Config.showStoneCnt;++i)
         {
             PickStoneItem si = new PickStoneItem();
             // Each stone object is named by its index. OnClick_PickStone parses the name back into
@@ -247,15 +245,15 @@ public class SubPanelGameView : BaseView
         // Tili counts minutes of energy, capped at 720 (12 hours), and each minute costs 15 coins.
         // For example, Tili 600 leaves 120 minutes, so the full refill costs 1800. The value is
         // clamped at 0 so the price shown is never negative.
-        long canBuySec = 720 - GameDataMgr.Instance.m_curDigger.Tili;
-        canBuySec = canBuySec > 0 ? canBuySec : 0;
+        long canBuyMinute = Config.maxTiliMinute - GameDataMgr.Instance.m_curDigger.Tili;
+        canBuyMinute = canBuyMinute > 0 ? canBuyMinute : 0;
         // Only the sprite changes here. ConfirmBuyTili does the real checks for energy and coins
         // when the button is clicked.
         m_addTiliOnce.GetComponent<UISprite>().spriteName = nCoin > 900 ? "btnlight" : "btngray";
-        m_addTiliFull.GetComponent<UISprite>().spriteName = nCoin > canBuySec * 15 ? "btnlight" : "btngray";
+        m_addTiliFull.GetComponent<UISprite>().spriteName = nCoin > canBuyMinute * Config.tiliPrice ? "btnlight" : "btngray";
         var fullSilver = m_addTiliFull.Find("silver").GetComponent<UILabel>();
         var fullCopper = m_addTiliFull.Find("copper").GetComponent<UILabel>();
-        Utils.SubRefreshCoin(null, fullSilver, fullCopper, canBuySec * 15);
+        Utils.SubRefreshCoin(null, fullSilver, fullCopper, canBuyMinute * Config.tiliPrice);
 
         m_addTiliBuyCnt.value = "";
         m_addTiliConsumeCoin.text = "Spend:0";
@@ -276,7 +274,7 @@ public class SubPanelGameView : BaseView
             m_addTiliConsumeCoin.text = "Spend:0";
             return;
         }
-        m_addTiliConsumeCoin.text = "Spend:" + (cntInt * 15);
+        m_addTiliConsumeCoin.text = "Spend:" + (cntInt * Config.tiliPrice);
     }
     private void OnClick_InviteFriend(GameObject go)
     {
@@ -291,10 +289,10 @@ public class SubPanelGameView : BaseView
     }
     private void OnClick_AddTiliFull(GameObject go)
     {
-        long canBuySec = 720 - GameDataMgr.Instance.m_curDigger.Tili;
+        long canBuyMinute = Config.maxTiliMinute - GameDataMgr.Instance.m_curDigger.Tili;
         // If Tili is above 720 this amount goes negative. ConfirmBuyTili rejects Tili >= 720
         // before it looks at the amount.
-        ConfirmBuyTili(canBuySec * 15);
+        ConfirmBuyTili(canBuyMinute * Config.tiliPrice);
     }
     private void OnClick_CollectAll(GameObject go)
     {
@@ -363,7 +361,7 @@ public class SubPanelGameView : BaseView
 
     private void ConfirmBuyTili(long needCoin)
     {
-        if(GameDataMgr.Instance.m_curDigger.Tili >= 720)
+        if(GameDataMgr.Instance.m_curDigger.Tili >= Config.maxTiliMinute)
         {
             Tips.Instance.ShowWarningTips("energy full, cant add");
             return;
@@ -385,7 +383,7 @@ public class SubPanelGameView : BaseView
         req.MineId = GameDataMgr.Instance.m_curDigger.MineID;
         // Coins convert back to minutes by integer division. The once button's 900 becomes 60
         // minutes, and a full refill from Tili 600 (1800 coins) becomes 120.
-        req.Minute = needCoin / 15;
+        req.Minute = needCoin / Config.tiliPrice;
 
         SceneMgr.Instance.SendPacket(req);
         m_addTiliTips.gameObject.SetActive(false);
@@ -421,8 +419,8 @@ public class SubPanelGameView : BaseView
         m_inviteCardCode.text = GameDataMgr.Instance.m_AccountLoginResp.Ainfo.InviteCode.ToUpper();
         // Remaining invites are 5 minus the invitees already listed. For example, 2 invitees shows
         // 3.
-        m_inviteCardRestTimes.text = string.Format("rest times {0}", (5 - GameDataMgr.Instance.m_AccountLoginResp.Ainfo.InviteeList.Count).ToString());
-        m_inviteCardTotalTimes.text = string.Format("You can invite {0} friends", 5);
+        m_inviteCardRestTimes.text = string.Format("rest times {0}", (Config.maxInviteNum - GameDataMgr.Instance.m_AccountLoginResp.Ainfo.InviteeList.Count).ToString());
+        m_inviteCardTotalTimes.text = string.Format("You can invite {0} friends", Config.maxInviteNum);
         var localpos = m_inviteCardTrans.localPosition;
         localpos.y = -m_trans.localPosition.y;
         m_inviteCardTrans.localPosition = localpos;
@@ -484,7 +482,6 @@ public class SubPanelGameView : BaseView
             m_digger.spriteName = "idle";
         }
         m_diggerAni.enabled = bWanjiaIsDigging;
-        m_diggerAni.enabled = bWanjiaIsDigging;
         m_diggerAni.namePrefix = "m_";
         m_diggerAni.framesPerSecond = 12;
 
@@ -499,7 +496,7 @@ public class SubPanelGameView : BaseView
             m_energyLabel.text = string.Format("{0}H", hours);
         }
         // The battery fill runs from 0 to 1 across 0 to 720 minutes. For example, 360 gives 0.5.
-        m_energySprite.fillAmount = digger.Tili / 720.0f;
+        m_energySprite.fillAmount = digger.Tili / (float)Config.maxTiliMinute;
         RefreshPickStoneUI(bFromDabaoJian);
         string beginTimeStr = "not digging";
         if (beginTime > 0)
@@ -558,14 +555,10 @@ public class SubPanelGameView : BaseView
         // All ten slots show the same fixed sample item during the guide, not server data.
         info.DataSeqID = 48765;
         info.Time = 1524138294186;
-        info.Type = 5;
+        info.Type = Config.Item_Stone;
         info.Num = 1;
-        for (int i = 0;i < 10; ++i)
+        for (int i = 0;i < Config.showStoneCnt; ++i)
         {
-            if (i >= 10)
-            {
-                break;
-            }
             m_stones[i].Set(info);
             m_stones[i].Show();
         }
@@ -592,36 +585,34 @@ public class SubPanelGameView : BaseView
             allHide &= !m_stones[i].IsShow;
         }
         DiggerInfo digger = GameDataMgr.Instance.m_curDigger;
-        // Stones are refilled only when fewer are shown than both the slot count (10) and the
+        // Stones are refilled only when fewer are shown than both the slot count and the
         // pending item count. For example, 3 shown with 5 pending triggers a refill. With 10
         // shown, only the collect-all button is updated.
-        if (nShowedStones < 10 && nShowedStones < digger.ListDisInfo.Count)
+        if (nShowedStones < Config.showStoneCnt && nShowedStones < digger.ListDisInfo.Count)
         {
             m_ore.gameObject.SetActive(true);
         }
         else
         {
-            // Collect-all only appears once at least 10 items are pending, meaning every slot is
-            // full.
-            m_collectAllBtn.gameObject.SetActive(digger.ListDisInfo.Count >= 10);
+            // Collect-all only appears once every slot is full.
+            m_collectAllBtn.gameObject.SetActive(digger.ListDisInfo.Count >= Config.showStoneCnt);
             return;
         }
         for (int i = 0; i < digger.ListDisInfo.Count; ++i)
         {
-            if (i >= 10)
+            if (i >= Config.showStoneCnt)
             {
                 break;
             }
             m_stones[i].Set(digger.ListDisInfo[i]);
             m_stones[i].Show();
         }
-        // This hides the slots past the pending count. With 10 or more items it does not run,
-        // because every slot was filled above.
-        for (int i = digger.ListDisInfo.Count; i < 10; ++i)
+        // This hides the slots past the pending count. With every slot filled above it does not run.
+        for (int i = digger.ListDisInfo.Count; i < Config.showStoneCnt; ++i)
         {
             m_stones[i].Hide();
         }
-        m_collectAllBtn.gameObject.SetActive(digger.ListDisInfo.Count >= 10);
+        m_collectAllBtn.gameObject.SetActive(digger.ListDisInfo.Count >= Config.showStoneCnt);
     }
     public void OnPacket_DigMineResp(gxServerInfo oServer, gxProtobufRead oProto)
     {
