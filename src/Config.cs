@@ -97,12 +97,12 @@ public class Config {
 
     public const int JuhuaTimeOut = 5;
     public const float SelectBankerTime = 1f;
-    public const float SelectBankerSoundInterval = 2f / 10;
+    public const float SelectBankerSoundInterval = 0.2f;
 
-    public const float FapaiInterval = 4f / 100; // 多久发3张牌
-    public const float FapaiSingleLength = 2f / 10; // 每张牌的距离
+    public const float FapaiInterval = 0.04f; // 多久发3张牌
+    public const float FapaiSingleLength = 0.2f; // 每张牌的距离
     public const int SuanniuLength = 5;
-    public const float LiangpaiInterval = 7f / 10;   // 相邻两张牌间隔0.7秒
+    public const float LiangpaiInterval = 0.7f;   // 相邻两张牌间隔0.7秒
     public const float LiangpaiPostDelay = 1.5f; // 亮牌后面延迟1.5秒播最后一张
     public const float JiesuanSmallTime = 5f; // 抢庄牛牛结算界面保留时间，下局要开始时要显示小结算界面
 

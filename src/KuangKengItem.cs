@@ -6,7 +6,7 @@ internal class KuangKengItem
 {
     public Transform root;
     public UISprite icon;
-    public Transform lockk;
+    public Transform lockicon;
     public UILabel name;
     public long     id;
     public bool     isopen;
@@ -15,7 +15,7 @@ internal class KuangKengItem
     {
         root = proot;
         icon = Utils.FindTrans(root, "Icon").GetComponent<UISprite>();
-        lockk = Utils.FindTrans(root, "NotOpen");
+        lockicon = Utils.FindTrans(root, "NotOpen");
         name = Utils.FindTrans(root, "Name").GetComponent<UILabel>();
         
     }
@@ -25,7 +25,7 @@ internal class KuangKengItem
         id = info.MineID;
         long nowtime = gxTime.GetRealTimeMS();
         bool isopen = info.OpenTimeStart <= nowtime && nowtime <= info.OpenTimeEnd;
-        lockk.gameObject.SetActive(!isopen);
+        lockicon.gameObject.SetActive(!isopen);
         this.isopen = isopen;
         name.text =info.Name;
     }

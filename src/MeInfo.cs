@@ -46,7 +46,7 @@ public class MeInfo : BaseView
 		}
 	}
 
-	private const string LASTRANDK = "lastRank";
+	private const string LASTRANK = "lastRank";
 	private const string LASTLAYER = "lastLayer";
 	private void Start ()
 	{
@@ -100,8 +100,8 @@ public class MeInfo : BaseView
 		var mineInfo = GameDataMgr.Instance.m_curMine;
 
 		// The first Show seeds the comparison baseline, as MoveUpAndDown stores it.
-		if (!PlayerPrefs.HasKey (LASTRANDK)) {
-			PlayerPrefs.SetInt (LASTRANDK, (int)playerInfo.ThisRank);
+		if (!PlayerPrefs.HasKey (LASTRANK)) {
+			PlayerPrefs.SetInt (LASTRANK, (int)playerInfo.ThisRank);
 		}
 
 		if (!PlayerPrefs.HasKey (LASTLAYER)) {
@@ -128,14 +128,9 @@ public class MeInfo : BaseView
 
 	// 刷新
 	public void RefreshUIForGuide(bool bFromDabaoJian = false){
-		int backupRank = PlayerPrefs.GetInt(LASTRANDK);
-		int backupLayer = PlayerPrefs.GetInt(LASTLAYER);
-
 		var accountInfo = GameDataMgr.Instance.m_AccountLoginResp.Ainfo;
 		m_name.text 	= accountInfo.NickName;
 
-		var playerInfo = GameDataMgr.Instance.m_curDigger;
-		var mineInfo = GameDataMgr.Instance.m_curMine;
 		//REFRESH COIN
 
 		Utils.SubRefreshCoin (m_goldLabel, m_silverLabel, m_copperLabel, 50);		
@@ -152,7 +147,7 @@ public class MeInfo : BaseView
 			return;
 		}
 
-		int backupRank = PlayerPrefs.GetInt(LASTRANDK);
+		int backupRank = PlayerPrefs.GetInt(LASTRANK);
 		int backupLayer = PlayerPrefs.GetInt(LASTLAYER);
 
 		var accountInfo = GameDataMgr.Instance.m_AccountLoginResp.Ainfo;
@@ -201,9 +196,9 @@ public class MeInfo : BaseView
 		var playerInfo = GameDataMgr.Instance.m_curDigger;
 		var mineInfo = GameDataMgr.Instance.m_curMine;
 
-		Debug.LogError (" native+++++" + PlayerPrefs.GetInt (LASTRANDK) + "--------" + PlayerPrefs.GetInt (LASTLAYER));
+		Debug.LogError (" native+++++" + PlayerPrefs.GetInt (LASTRANK) + "--------" + PlayerPrefs.GetInt (LASTLAYER));
 		Debug.LogError ("+++++" + playerInfo.ThisRank + "--------" + playerInfo.ThisLevel);
-		PlayerPrefs.SetInt (LASTRANDK, (int)playerInfo.ThisRank);
+		PlayerPrefs.SetInt (LASTRANK, (int)playerInfo.ThisRank);
 		PlayerPrefs.SetInt (LASTLAYER, (int)playerInfo.ThisLevel);
 
 		float sglscale = 474;

@@ -107,9 +107,7 @@ public class PanelLogin : BaseView
     public override void Show()
     {
         base.Show();
-        int newuser = 0;
-
-        newuser = PlayerPrefs.GetInt(Config.newUserKey);
+        int newuser = PlayerPrefs.GetInt(Config.newUserKey);
 
         if(newuser == 0){
             ShowRegistor();
@@ -205,8 +203,8 @@ public class PanelLogin : BaseView
     public override void RegistorNetWorkCallBack()
     {
         base.RegistorNetWorkCallBack();
-        gxNetMgr.Inst.m_dHandler[typeof(Netp.AccountLoginResp).FullName] = new HandleRecvPacket(OnPacket_AccountLoginResp);
-        gxNetMgr.Inst.m_dHandler[typeof(Netp.AccountRegistorResp).FullName] = new HandleRecvPacket(OnPacket_AccountRegistorResp);
+        gxNetMgr.Inst.m_dHandler[typeof(Netp.AccountLoginResp).FullName] = OnPacket_AccountLoginResp;
+        gxNetMgr.Inst.m_dHandler[typeof(Netp.AccountRegistorResp).FullName] = OnPacket_AccountRegistorResp;
     }
 
     void OnClick_Registoreye(GameObject go)
@@ -311,8 +309,7 @@ public class PanelLogin : BaseView
     private bool CheckedPhoneNum(string phoneNum)
     {
         Regex regex = new Regex(@"^\d+$");
-        bool isChPhone = regex.IsMatch(phoneNum);
-        return isChPhone;
+        return regex.IsMatch(phoneNum);
     }
 
     void ClickLogin(GameObject go)

@@ -41,7 +41,7 @@ public class PanelMineField : BaseView {
     public void ClickEnterMineField(GameObject go) {
         // A SelectMineId of 0 means nothing was picked, so the first slot's mine is used.
         if (GameDataMgr.Instance.SelectMineId == 0) {
-            GameDataMgr.Instance.SelectMineId = (long)m_kuangkengs[0].id;
+            GameDataMgr.Instance.SelectMineId = m_kuangkengs[0].id;
         }
         EnterMineReq req = new EnterMineReq();
         req.Header = new gsCommonHeader();

@@ -34,7 +34,7 @@ public class PickStoneItem
         this.twp.duration = 0.3f;
         this.twp.SetOnFinished(() => {
             Hide();
-            this.root.gameObject.transform.localPosition = this.twp.from;
+            this.root.localPosition = this.twp.from;
             this.twp.enabled = false;
         });
         this.twp.enabled = false;

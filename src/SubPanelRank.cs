@@ -108,7 +108,7 @@ public class SubPanelRank : BaseView
 			GameObject go = m_rankItemTemp.gameObject;
 			if (i > 0)
 			{
-				go = GameObject.Instantiate(m_rankItemTemp.gameObject) as GameObject;
+				go = GameObject.Instantiate(m_rankItemTemp.gameObject);
 			}
 			m_grid.AddChild(go.transform);
 			go.transform.localScale = Vector3.one;

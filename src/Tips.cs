@@ -114,7 +114,7 @@ public class Tips : BaseView {
 	public void ShowWarningTips(string msg){
 		// Each warning is its own clone under the template's parent, so several can show at once.
 		// Each clone destroys itself when its tween finishes.
-		GameObject tip = Instantiate (m_tipsGo) as GameObject;
+		GameObject tip = Instantiate (m_tipsGo);
 		Utils.AssertObjNull(tip);
 		tip.transform.parent = m_tipsGo.transform.parent;
 		tip.transform.localPosition = Vector3.zero;

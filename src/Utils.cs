@@ -297,8 +297,7 @@ public class Utils
 		{
 			return false;
 		}
-		bool b = trans.GetComponent<UIToggle>().value;
-		return b;
+		return trans.GetComponent<UIToggle>().value;
 	}
 
 	public static void SetToggleCheck(Transform parent, string path, bool b)

@@ -1,6 +1,4 @@
 using System;
-#if !UNITY_ANDROID
-#endif
 
 public class gxTime
 {
@@ -26,16 +24,14 @@ public class gxTime
     {
         DateTime originalStart = new DateTime(1970, 1, 1);
         TimeSpan differenceFromOriginal = DateTime.UtcNow.Subtract(originalStart);
-        long serverMS = (long)differenceFromOriginal.TotalMilliseconds - deltaTimeClientMinusServer;
-        return serverMS;
+        return (long)differenceFromOriginal.TotalMilliseconds - deltaTimeClientMinusServer;
     }
 
     public static long GetRealTimeMS()
     {
         DateTime originalStart = new DateTime(1970, 1, 1);
         TimeSpan differenceFromOriginal = DateTime.UtcNow.Subtract(originalStart);
-        long serverMS = (long)differenceFromOriginal.TotalMilliseconds;
-        return serverMS;
+        return (long)differenceFromOriginal.TotalMilliseconds;
     }
 
 
@@ -55,33 +51,27 @@ public class gxTime
         if (ms != 0)
             return firstDate.ToLocalTime().ToString(format);
         else
-        {
-            string timeStr = firstDate.ToString(format);
-            return timeStr;
-        }
+            return firstDate.ToString(format);
     }
 
     public static string GetTimeStringSecondByMs(long ms)
     {
         DateTime epochStart = new DateTime(1970, 1, 1);
         DateTime nd = new DateTime(epochStart.Ticks + (ms + deltaTimeClientMinusServer) * TimeSpan.TicksPerMillisecond);
-        string timeStr = nd.ToLocalTime().ToString("yyyy-MM-dd HH:mm:ss");
-        return timeStr;
+        return nd.ToLocalTime().ToString("yyyy-MM-dd HH:mm:ss");
     }
 
     public static string GetTimeStringSecondByMsNoYear(long ms)
     {
         DateTime epochStart = new DateTime(1970, 1, 1);
         DateTime nd = epochStart.AddMilliseconds(ms);
-        string timeStr = nd.ToLocalTime().ToString("MM-dd HH:mm:ss");
-        return timeStr;
+        return nd.ToLocalTime().ToString("MM-dd HH:mm:ss");
     }
 
     public static string GetTimeStringMS(long ms)
     {
         DateTime epochStart = new DateTime(1970, 1, 1);
         DateTime nd = epochStart.AddMilliseconds(ms);
-        string timeStr = nd.ToLocalTime().ToString("HH:mm:ss.fff");
-        return timeStr;
+        return nd.ToLocalTime().ToString("HH:mm:ss.fff");
     }
 }

@@ -1,5 +1,3 @@
-using UnityEngine;
-using System;
 using pb = global::Google.Protobuf;
 using pbc = global::Google.Protobuf.Collections;
 
