@@ -1,7 +1,7 @@
 using Xunit;
 
 /// <summary>
-/// Network and accounts (issue 3) against the game server stand-in.
+/// Network and accounts against the game server stand-in.
 /// </summary>
 public class AccountTests : IClassFixture<ServerFixture>
 {

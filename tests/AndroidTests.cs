@@ -6,7 +6,7 @@ using System.Threading;
 using Xunit;
 
 /// <summary>
-/// The Android path (issue 7): MySdkMgr through the plugin stand-in (stubs/AndroidPlugin) and the
+/// The Android path: MySdkMgr through the plugin stand-in (stubs/AndroidPlugin) and the
 /// Weixin sign-in service stand-in (stubs/WeixinService, in-process here).
 /// </summary>
 public class AndroidTests : IClassFixture<ServerFixture>

@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 using Xunit;
 
 /// <summary>
-/// The start (issue 2): SceneMgr brings up the login screen as the Player runs it.
+/// The start: SceneMgr brings up the login screen as the Player runs it.
 /// </summary>
 public class LoginScreenTests : IClassFixture<ServerFixture>
 {

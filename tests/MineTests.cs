@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 using Xunit;
 
 /// <summary>
-/// Mine field and game view (issue 4) against the game server stand-in, its diggers fast.
+/// Mine field and game view against the game server stand-in, its diggers fast.
 /// </summary>
 public class MineTests : IClassFixture<FastDigServerFixture>
 {

@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 using Xunit;
 
 /// <summary>
-/// Depot, ranking and the player panel (issue 5) against the game server stand-in.
+/// Depot, ranking and the player panel against the game server stand-in.
 /// </summary>
 public class PlayerPanelTests : IClassFixture<FastDigServerFixture>
 {

@@ -2,7 +2,7 @@ using System.IO;
 using Xunit;
 
 /// <summary>
-/// Tips' own dialogs (issue 6), each as a scene button calls it.
+/// Tips' own dialogs, each as a scene button calls it.
 /// </summary>
 public class TipsTests : IClassFixture<ServerFixture>
 {
