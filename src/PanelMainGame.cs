@@ -43,15 +43,15 @@ public class PanelMainGame : BaseView
         EventManager.Init();
 
 		if (GuideController.CanStartGuideEvent ()) {
-			m_GuideMask = NGUITools.AddChild(base.gameObject, Resources.Load("UI/GuideMask") as GameObject);
+			m_GuideMask = NGUITools.AddChild(gameObject, Resources.Load("UI/GuideMask") as GameObject);
 			m_GuideMask.gameObject.SetActive (false);
-			m_GuideMaskRec = NGUITools.AddChild(base.gameObject, Resources.Load("UI/GuideMaskRec") as GameObject);
+			m_GuideMaskRec = NGUITools.AddChild(gameObject, Resources.Load("UI/GuideMaskRec") as GameObject);
 			m_GuideMaskRec.gameObject.SetActive (false);
-			m_GuideMaskDep = NGUITools.AddChild(base.gameObject, Resources.Load("UI/GuideMaskDep") as GameObject);
+			m_GuideMaskDep = NGUITools.AddChild(gameObject, Resources.Load("UI/GuideMaskDep") as GameObject);
 			m_GuideMaskDep.gameObject.SetActive (false);
-			m_GuideMaskIde = NGUITools.AddChild(base.gameObject, Resources.Load("UI/GuideMaskIde") as GameObject);
+			m_GuideMaskIde = NGUITools.AddChild(gameObject, Resources.Load("UI/GuideMaskIde") as GameObject);
 			m_GuideMaskIde.gameObject.SetActive (false);
-			m_GuideMaskRap = NGUITools.AddChild(base.gameObject, Resources.Load("UI/GuideMaskRap") as GameObject);
+			m_GuideMaskRap = NGUITools.AddChild(gameObject, Resources.Load("UI/GuideMaskRap") as GameObject);
 			m_GuideMaskRap.gameObject.SetActive (false);
 		}
     }

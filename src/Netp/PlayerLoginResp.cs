@@ -11,7 +11,7 @@ namespace Netp
   /// links count as unset when empty. Nothing is validated here beyond the non-null rule on the
   /// string setters.
   /// </summary>
-  public sealed class PlayerLoginResp : Google.Protobuf.IMessage<PlayerLoginResp>, Google.Protobuf.IMessage, System.IEquatable<PlayerLoginResp>, Google.Protobuf.IDeepCloneable<PlayerLoginResp>
+  public sealed class PlayerLoginResp : pb::IMessage<PlayerLoginResp>
   {
   /// <summary>
   /// One shared parser. Each parse builds a fresh instance through the factory, so parsed messages
@@ -309,7 +309,7 @@ namespace Netp
   /// A stored account record. Scalars use proto3 defaults (0 or ""). The three ID lists are always
   /// non-null and may be empty.
   /// </summary>
-  public sealed class AccountInfo : Google.Protobuf.IMessage<AccountInfo>, Google.Protobuf.IMessage, System.IEquatable<AccountInfo>, Google.Protobuf.IDeepCloneable<AccountInfo>
+  public sealed class AccountInfo : pb::IMessage<AccountInfo>
   {
   private static readonly Google.Protobuf.MessageParser<AccountInfo> _parser = new Google.Protobuf.MessageParser<AccountInfo>(() => new AccountInfo());
 
